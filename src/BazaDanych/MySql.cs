@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Xml;
 using Bingo_New.BazaDanych;
 using Bingo_New.DataObjects;
-using Bingo_New.Extensions;
 using Bingo_New.Model;
 using Bingo_New.Model.DbModel;
 using Newtonsoft.Json;
@@ -31,11 +30,12 @@ namespace Bingo_New.BazaDanych
         private OdbcConnection _Connection { get; set; } = null;
 
         /// <summary>
-        /// Every connection is built from this string. The connectionString argument of
+        /// Every connection is built from this string: the connection string "infostar" of the
+        /// program's config, else the given one. The connectionString argument of
         /// OtworzPolaczenie is never consulted. no_ssps=1 tells the driver not to use server-side
-        /// prepared statements, and charset=latin1 fixes the encoding used for text sent and read.
+        /// prepared statements, and charset fixes the encoding used for text sent and read.
         /// </summary>
-        private const string CONNECTION_STRING = "DRIVER=MySQL ODBC 5.3 ANSI Driver;UID=root;PWD=<password>;DATABASE=infostar;PORT=3308;SERVER=203.0.113.10;no_ssps=1;charset=latin1;";
+        private static readonly string CONNECTION_STRING = System.Configuration.ConfigurationManager.ConnectionStrings["infostar"]?.ConnectionString ?? "DRIVER=MySQL ODBC 5.3 ANSI Driver;UID=root;PWD=<password>;DATABASE=infostar;PORT=3308;SERVER=203.0.113.10;no_ssps=1;charset=latin1;";
 
         /// <summary>
         /// Loads every register with its customer, tax office, type, install address and last
@@ -233,12 +233,12 @@ namespace Bingo_New.BazaDanych
                 cmd.Parameters.Add("@NRUNIK", OdbcType.NVarChar).Value = kasa.NumerUnikatowy;
                 cmd.Parameters.Add("@AKTYWNA", OdbcType.Bit).Value = kasa.Aktywna;
                 cmd.Parameters.Add("@FISKALIZACJA", OdbcType.Bit).Value = kasa.Fiskalizacja;
-                // A null DateTime? is passed as the parameter value as it stands.
-                cmd.Parameters.Add("@DATA_FISKALIZACJI", OdbcType.DateTime).Value = kasa.DataFiskalizacji;
+                // A null DateTime? is sent as NULL, which the table's triggers store as the zero date.
+                cmd.Parameters.Add("@DATA_FISKALIZACJI", OdbcType.DateTime).Value = (object)kasa.DataFiskalizacji ?? DBNull.Value;
                 cmd.Parameters.Add("@ODCZYT", OdbcType.Bit).Value = kasa.Odczyt;
-                cmd.Parameters.Add("@DATA_ODCZYTU", OdbcType.DateTime).Value = kasa.DataOdczytu;
+                cmd.Parameters.Add("@DATA_ODCZYTU", OdbcType.DateTime).Value = (object)kasa.DataOdczytu ?? DBNull.Value;
                 cmd.Parameters.Add("@LIKWIDACJA", OdbcType.Bit).Value = kasa.Likwidacja;
-                cmd.Parameters.Add("@DATA_LIKWIDACJI", OdbcType.DateTime).Value = kasa.DataLikwidacji;
+                cmd.Parameters.Add("@DATA_LIKWIDACJI", OdbcType.DateTime).Value = (object)kasa.DataLikwidacji ?? DBNull.Value;
                 cmd.Parameters.Add("@OKRES_PRZEGLADOW", OdbcType.Bit).Value = kasa.CzyPrzeglad2Lata;
                 // The GPS columns are always overwritten with empty strings, which replaces any
                 // coordinates already stored.
@@ -246,7 +246,7 @@ namespace Bingo_New.BazaDanych
                 cmd.Parameters.Add("@GPS_DLUGOSC", OdbcType.NVarChar).Value = string.Empty;
                 cmd.Parameters.Add("@OKRAG", OdbcType.NVarChar).Value = kasa.Okrag;
                 cmd.Parameters.Add("@BRANZA", OdbcType.NVarChar).Value = kasa.Branza;
-                cmd.Parameters.Add("@PLANOWANA_DATA_PRZEGLADU", OdbcType.DateTime).Value = kasa.PrzegladData;
+                cmd.Parameters.Add("@PLANOWANA_DATA_PRZEGLADU", OdbcType.DateTime).Value = (object)kasa.PrzegladData ?? DBNull.Value;
                 cmd.Parameters.Add("@PLANOWANA_DATA_MODYFIKOWAL", OdbcType.NVarChar).Value = kasa.PrzegladKtoModyfikowal;
                 cmd.Parameters.Add("@PLANOWANA_DATA_POWOD", OdbcType.NVarChar).Value = kasa.PrzegladPowodModyfikacji;
                 cmd.Parameters.Add("@KOMENTARZ", OdbcType.NVarChar).Value = kasa.Opis;
@@ -331,13 +331,11 @@ namespace Bingo_New.BazaDanych
 
             //Usunięcie usuniętych czynności
             cmd.CommandText = "DELETE FROM sl_przegladow WHERE ID = ?";
-            // The DELETE has one placeholder while all ten parameters stay bound. Only idParam is
-            // changed here, so the delete relies on the driver taking the first parameter for the
-            // single placeholder.
+            // The DELETE has one placeholder, so only the first parameter, idParam, is bound.
             foreach (CzynnoscSerwisowaModel czynnoscSerwisowa in czynnosci.Where(w=>w.Kasuj && w.Id != 0))
             {
                 idParam.Value = czynnoscSerwisowa.Id;
-                cmd.ExecuteNonQuery();
+                Wykonaj(cmd, c => c.ExecuteNonQuery());
             }
 
         }
@@ -357,9 +355,7 @@ namespace Bingo_New.BazaDanych
                 // by seconds from this value.
                 DateTime dataTeraz = Convert.ToDateTime(cmd.ExecuteScalar());
 
-                // The SQL keeps an existing read-out or liquidation date, but the model is always
-                // set to dataTeraz below. A register that already had dates may therefore show
-                // different values in memory than in the database until it is reloaded.
+                // The SQL keeps an existing read-out or liquidation date, and so does the model.
                 cmd.CommandText =
                     "UPDATE SL_KASY SET AKTYWNA = 0, ODCZYT = 1, DATA_ODCZYTU = IF(DATA_ODCZYTU = '0000-00-00', NOW(), DATA_ODCZYTU), LIKWIDACJA = 1, DATA_LIKWIDACJI = IF(DATA_LIKWIDACJI = '0000-00-00', NOW(), DATA_LIKWIDACJI) WHERE ID = ?";
                 OdbcParameter idParameter = cmd.Parameters.Add("@ID", OdbcType.Int);
@@ -371,9 +367,9 @@ namespace Bingo_New.BazaDanych
 
                     kasa.Aktywna = false;
                     kasa.Odczyt = true;
-                    kasa.DataOdczytu = dataTeraz;
+                    kasa.DataOdczytu = kasa.DataOdczytu ?? dataTeraz;
                     kasa.Likwidacja = true;
-                    kasa.DataLikwidacji = dataTeraz;
+                    kasa.DataLikwidacji = kasa.DataLikwidacji ?? dataTeraz;
 
                 }
             }
@@ -934,7 +930,7 @@ namespace Bingo_New.BazaDanych
                 cmd.Parameters.AddWithValue("@FAKS", adres.Faks);
                 cmd.Parameters.AddWithValue("@EMAIL", adres.Email);
                 cmd.Parameters.Add("@ID", OdbcType.Int).Value = adres.Id;
-                cmd.ExecuteNonQuery();
+                Wykonaj(cmd, c => c.ExecuteNonQuery());
 
                 // The Id is still 0 only after an insert, so the generated key is read on the same
                 // connection.
@@ -1128,6 +1124,27 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
         }
 
         /// <summary>
+        /// MariaDB's ODBC driver refuses a statement with more bound parameters than ? markers
+        /// (the original driver ignored the extras). Binds only the leading parameters that the
+        /// statement uses while it runs, then the whole list again for the statements that follow.
+        /// </summary>
+        private static T Wykonaj<T>(OdbcCommand cmd, Func<OdbcCommand, T> wykonanie)
+        {
+            OdbcParameter[] wszystkie = cmd.Parameters.Cast<OdbcParameter>().ToArray();
+            cmd.Parameters.Clear();
+            cmd.Parameters.AddRange(wszystkie.Take(cmd.CommandText.Count(c => c == '?')).ToArray());
+            try
+            {
+                return wykonanie(cmd);
+            }
+            finally
+            {
+                cmd.Parameters.Clear();
+                cmd.Parameters.AddRange(wszystkie);
+            }
+        }
+
+        /// <summary>
         /// Every call returns a new open connection that the caller must dispose. The using blocks
         /// in this class close it.
         /// </summary>
@@ -1247,8 +1264,7 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                     else cmd.CommandText = "UPDATE SL_KASY SET ID_KASY = ?, ID_KONTRAHENTA = ?, ID_TYP_KASY = ?, NAZWA_KASY = ?, ADRES_INSTALACJI = ?, NRFABR = ?, NRUNIK = ?, NUMER_EWIDENCYJNY = ?, DATA_FISKALIZACJI = ?, DATA_ODCZYTU = ?, AKTYWNA = ?, FISKALIZACJA = ?, ODCZYT = ?, LIKWIDACJA = ?, OKRES_PRZEGLADOW = ?, GPS_SZEROKOSC = ?, GPS_DLUGOSC = ?, KOMENTARZ = ?, OKRAG = ?, PLANOWANA_DATA_PRZEGLADU = ?, PLANOWANA_DATA_MODYFIKOWAL = ?, PLANOWANA_DATA_POWOD = ?, ID_ADRES = ? WHERE ID = ?";
 
                     // The order follows the column list. The final @ID_KASY parameter carries
-                    // kasa.ID for the UPDATE's WHERE clause. It is superfluous for the 23-column
-                    // INSERT.
+                    // kasa.ID for the UPDATE's WHERE clause; the 23-column INSERT runs without it.
                     cmd.Parameters.Add("@ID_KASY", OdbcType.Int).Value = kasa.ID_KASY;
                     cmd.Parameters.Add("@ID_KONTRAHENTA", OdbcType.Int).Value = kasa.ID_KONTRAHENTA;
                     cmd.Parameters.Add("@ID_TYP_KASY", OdbcType.Int).Value = kasa.ID_TYP_KASY;
@@ -1257,8 +1273,8 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                     cmd.Parameters.Add("@NUMER_FABRYCZNY", OdbcType.NVarChar).Value = kasa.NUMER_FABRYCZNY;
                     cmd.Parameters.Add("@NUMER_UNIKATOWY", OdbcType.NVarChar).Value = kasa.NUMER_UNIKATOWY;
                     cmd.Parameters.Add("@NUMER_EWIDENCYJNY", OdbcType.NVarChar).Value = kasa.NUMER_EWIDENCYJNY;
-                    cmd.Parameters.Add("@DATA_FISKALIZACJI", OdbcType.DateTime).Value = kasa.DATA_FISKALIZACJI;
-                    cmd.Parameters.Add("@DATA_ODCZYTU", OdbcType.DateTime).Value = kasa.DATA_ODCZYTU;
+                    cmd.Parameters.Add("@DATA_FISKALIZACJI", OdbcType.DateTime).Value = (object)kasa.DATA_FISKALIZACJI ?? DBNull.Value;
+                    cmd.Parameters.Add("@DATA_ODCZYTU", OdbcType.DateTime).Value = (object)kasa.DATA_ODCZYTU ?? DBNull.Value;
                     cmd.Parameters.Add("@AKTYWNA", OdbcType.Int).Value = kasa.AKTYWNA ? 1 : 0;
                     cmd.Parameters.Add("@FISKALIZACJA", OdbcType.Int).Value = kasa.FISKALIZACJA ? 1 : 0;
                     cmd.Parameters.Add("@ODCZYT", OdbcType.Int).Value = kasa.ODCZYT ? 1 : 0;
@@ -1268,13 +1284,13 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                     cmd.Parameters.Add("@GPS_DLUGOSC", OdbcType.Double).Value = kasa.GPS_DLUGOSC;
                     cmd.Parameters.Add("@KOMENTARZ", OdbcType.NVarChar).Value = kasa.KOMENTARZ;
                     cmd.Parameters.Add("@OKRAG", OdbcType.NVarChar).Value = kasa.OKRAG;
-                    cmd.Parameters.Add("@PLANOWANA_DATA_PRZEGLADU", OdbcType.DateTime).Value = kasa.PlanowanyPrzeglad.PLANOWANA_DATA_PRZEGLADU;
+                    cmd.Parameters.Add("@PLANOWANA_DATA_PRZEGLADU", OdbcType.DateTime).Value = (object)kasa.PlanowanyPrzeglad.PLANOWANA_DATA_PRZEGLADU ?? DBNull.Value;
                     cmd.Parameters.Add("@PLANOWANA_DATA_MODYFIKOWAL", OdbcType.NVarChar).Value = kasa.PlanowanyPrzeglad.PLANOWANA_DATA_MODYFIKOWAL;
                     cmd.Parameters.Add("@PLANOWANA_DATA_POWOD", OdbcType.NVarChar).Value = kasa.PlanowanyPrzeglad.PLANOWANA_DATA_POWOD;
                     cmd.Parameters.Add("@ID_ADRES", OdbcType.Int).Value = kasa.ID_ADRES;
                     cmd.Parameters.Add("@ID_KASY", OdbcType.Int).Value = kasa.ID;
 
-                    cmd.ExecuteNonQuery();
+                    Wykonaj(cmd, c => c.ExecuteNonQuery());
 
                     if (kasa.ID == 0)
                     {
@@ -1582,7 +1598,7 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                 cmd.Parameters.AddWithValue("@NUMER_RAPORTU", przeglad.NUMER_RAPORTU);
                 cmd.Parameters.Add("@TYP", OdbcType.Int).Value = przeglad.TYP;
                 cmd.Parameters.Add("@ID", OdbcType.Int).Value = przeglad.ID;
-                cmd.ExecuteNonQuery();
+                Wykonaj(cmd, c => c.ExecuteNonQuery());
                 return true;
             }
             catch (Exception ex)
@@ -2081,7 +2097,7 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                 cmd.Parameters.AddWithValue("@TELEFON", producent.TELEFON);
                 cmd.Parameters.AddWithValue("@FAX", producent.FAX);
                 cmd.Parameters.Add("@ID", OdbcType.Int).Value = producent.ID;
-                cmd.ExecuteNonQuery();
+                Wykonaj(cmd, c => c.ExecuteNonQuery());
                 return true;
             }
             catch (Exception ex)
@@ -2175,7 +2191,7 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                 cmd.Parameters.AddWithValue("@TERMIN_WAZNOSCI", Serwisant.TERMIN_WAZNOSCI);
                 cmd.Parameters.Add("@ID_PRODUCENTA", OdbcType.Int).Value = Serwisant.ID_PRODUCENTA;
                 cmd.Parameters.Add("@ID", OdbcType.Int).Value = Serwisant.ID;
-                cmd.ExecuteNonQuery();
+                Wykonaj(cmd, c => c.ExecuteNonQuery());
             }
         }
 
@@ -2484,7 +2500,7 @@ WHERE a.NAZWA LIKE CONCAT('%', ?, '%') AND a.MIEJSCOWOSC LIKE CONCAT('%', ?, '%'
                 cmd.Parameters.AddWithValue("@FAKS", adres.FAKS);
                 cmd.Parameters.AddWithValue("@EMAIL", adres.EMAIL);
                 cmd.Parameters.Add("@ID", OdbcType.Int).Value = adres.ID;
-                cmd.ExecuteNonQuery();
+                Wykonaj(cmd, c => c.ExecuteNonQuery());
 
                 if (adres.ID == 0)
                 {
@@ -2580,7 +2596,8 @@ WHERE a.NAZWA LIKE CONCAT('%', ?, '%') AND a.MIEJSCOWOSC LIKE CONCAT('%', ?, '%'
             using (OdbcCommand cmd = CreateCmd(conn))
             {
                 // The parameters follow the UPDATE's 16 placeholders. The EXISTS query and the
-                // INSERT use only a leading subset of them: the first 3 and the first 12. The
+                // INSERT use only a leading subset of them, the first 3 and the first 12, and
+                // Wykonaj binds only those. The
                 // repeated @nrprac1 name is added a second time, so setting it by name below would
                 // only reach the first one. Both are set to nrprac here and never change.
                 cmd.Parameters.AddWithValue("@ggrid1", gridName);
@@ -2624,20 +2641,20 @@ WHERE a.NAZWA LIKE CONCAT('%', ?, '%') AND a.MIEJSCOWOSC LIKE CONCAT('%', ?, '%'
                     cmd.Parameters["@gfield2"].Value = item.Name;
 
                     cmd.CommandText = "SELECT EXISTS(SELECT 1 FROM gridy WHERE ggrid = ? AND gfield = ? AND nr_prac = ?)";
-                    if (Convert.ToInt64(cmd.ExecuteScalar()) > 0)
+                    if (Convert.ToInt64(Wykonaj(cmd, c => c.ExecuteScalar())) > 0)
                         cmd.CommandText = "UPDATE gridy SET ggrid = ?, gfield = ?, nr_prac = ?, kolejnosc = ?, gheader = ?, gsource = ?, gwidth = ?, gfkolor = ?, gbkolor = ?, gaktywny = ?, gtyp = ?, greadonly = ?, gformat = ? WHERE ggrid = ? AND gfield = ? AND nr_prac = ?";
                     else
                         cmd.CommandText = "INSERT INTO gridy(ggrid, gfield, nr_prac, kolejnosc, gheader, gsource, gwidth, gfkolor, gbkolor, gaktywny, gtyp, greadonly, gform, gformat) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, '', '')";
-                    cmd.ExecuteNonQuery();
+                    Wykonaj(cmd, c => c.ExecuteNonQuery());
 
                     // Na wszelki wypadek ustawienie domyślnych ustawień w której nr prac = 0
                     cmd.CommandText = "SELECT EXISTS(SELECT 1 FROM gridy WHERE ggrid = ? AND gfield = ? AND nr_prac = 0)";
-                    if (Convert.ToInt64(cmd.ExecuteScalar()) == 0)
+                    if (Convert.ToInt64(Wykonaj(cmd, c => c.ExecuteScalar())) == 0)
                     {
                         // Multiplying by 0 reuses the bound nrprac parameter to write 0, so the
                         // first user who saves a column also creates the default for it.
                         cmd.CommandText = "INSERT INTO gridy(ggrid, gfield, nr_prac, kolejnosc, gheader, gsource, gwidth, gfkolor, gbkolor, gaktywny, gtyp, greadonly, gform, gformat) VALUES (?, ?, ? * 0, ?, ?, ?, ?, ?, ?, ?, ?, ?, '', '')";
-                        cmd.ExecuteNonQuery();
+                        Wykonaj(cmd, c => c.ExecuteNonQuery());
                     }
                 }
             }
@@ -2662,7 +2679,7 @@ WHERE a.NAZWA LIKE CONCAT('%', ?, '%') AND a.MIEJSCOWOSC LIKE CONCAT('%', ?, '%'
                 else
                     cmd.CommandText = "SELECT * FROM gridy WHERE ggrid = ? AND nr_prac = 0";
 
-                using (OdbcDataReader r = cmd.ExecuteReader())
+                using (OdbcDataReader r = Wykonaj(cmd, c => c.ExecuteReader()))
                 {
                     var cols = new List<CustomGridColumnDO>();
                     while (r.Read())

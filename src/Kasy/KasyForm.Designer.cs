@@ -62,6 +62,7 @@ namespace Bingo_New.Kasy
             this.customDataGridViewKasy = new CustomGrid.CustomDataGridView();
             this.buttonDodajKilkaPrzegladow = new System.Windows.Forms.Button();
             this.buttonLikwiduj = new System.Windows.Forms.Button();
+            this.buttonDrukuj = new System.Windows.Forms.Button();
             this.buttonImport = new System.Windows.Forms.Button();
             this.buttonZamknij = new System.Windows.Forms.Button();
             this.buttonWybierz = new System.Windows.Forms.Button();
@@ -575,6 +576,7 @@ namespace Bingo_New.Kasy
             this.splitContainer2.Panel1.Controls.Add(this.customDataGridViewKasy);
             this.splitContainer2.Panel2.Controls.Add(this.buttonDodajKilkaPrzegladow);
             this.splitContainer2.Panel2.Controls.Add(this.buttonLikwiduj);
+            this.splitContainer2.Panel2.Controls.Add(this.buttonDrukuj);
             this.splitContainer2.Panel2.Controls.Add(this.buttonImport);
             this.splitContainer2.Panel2.Controls.Add(this.buttonZamknij);
             this.splitContainer2.Panel2.Controls.Add(this.buttonWybierz);
@@ -653,6 +655,16 @@ namespace Bingo_New.Kasy
             this.buttonLikwiduj.Text = "Likwiduj";
             this.buttonLikwiduj.UseVisualStyleBackColor = true;
             this.buttonLikwiduj.Click += new System.EventHandler(this.buttonLikwiduj_Click);
+            // 
+            // buttonDrukuj
+            // 
+            this.buttonDrukuj.Location = new System.Drawing.Point(3, 249);
+            this.buttonDrukuj.Name = "buttonDrukuj";
+            this.buttonDrukuj.Size = new System.Drawing.Size(75, 23);
+            this.buttonDrukuj.TabIndex = 7;
+            this.buttonDrukuj.Text = "Drukuj";
+            this.buttonDrukuj.UseVisualStyleBackColor = true;
+            this.buttonDrukuj.Click += new System.EventHandler(this.buttonDrukuj_Click);
             // 
             // buttonImport
             // 
@@ -1020,6 +1032,7 @@ namespace Bingo_New.Kasy
         private System.Windows.Forms.TextBox textBoxNazwaKasy;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Button buttonLikwiduj;
+        private System.Windows.Forms.Button buttonDrukuj;
         private System.Windows.Forms.Button buttonDodajKilkaPrzegladow;
         private System.Drawing.Printing.PrintDocument printDocument1;
         private System.Windows.Forms.Button button1;

@@ -1,9 +1,7 @@
 using Bingo_New.BazaDanych;
-using Bingo_New.Controllers;
 using Bingo_New.DataObjects;
 using Bingo_New.Kontrahenci;
 using Bingo_New.Model;
-using Bingo_New.Ustawienia;
 using CustomGrid;
 using Microsoft.Reporting.WinForms;
 using Newtonsoft.Json.Linq;
@@ -31,7 +29,7 @@ namespace Bingo_New.Kasy
         public KasyForm(bool trybWybierz, int kod = 0)
         {
             InitializeComponent();
-            Main.BazaDanych.GridyUstaw(customDataGridViewKasy);
+            Main.BazaDanych.GridyUstaw(customDataGridViewKasy, Main.NrPrac);
             customDataGridViewKasy.AutoGenerateColumns = false;
             buttonWybierz.Visible = trybWybierz;
             comboBoxFiltrTypOnline.SelectedIndex = 0;
@@ -702,7 +700,7 @@ namespace Bingo_New.Kasy
                 customDataGridViewKasy.Name = "customDataGridViewKasy";
             }
 
-            Main.BazaDanych.GridyUstawKolumny(customDataGridViewKasy);
+            Main.BazaDanych.GridyUstawKolumny(customDataGridViewKasy, Main.NrPrac);
             // Set again after the layout call so that columns stay limited to those the layout
             // defines.
             customDataGridViewKasy.AutoGenerateColumns = false;

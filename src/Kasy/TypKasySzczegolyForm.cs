@@ -46,7 +46,7 @@ namespace Bingo_New.Kasy
             ProducenciForm producenciForm = new ProducenciForm(true);
             if (producenciForm.ShowDialog() == DialogResult.OK)
             {
-                TypKasy.Producent = DbModel.Db.Producent(producenciForm.Producent.ID);
+                TypKasy.Producent = Model.DbModel.Db.Producent(producenciForm.Producent.ID);
             }
 
         }

@@ -1,5 +1,4 @@
 using Bingo_New.DataObjects;
-using Bingo_New.Utils;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using Bingo_New.BazaDanych;
 using Bingo_New.DataObjects;
-using Bingo_New.Historia;
 using Bingo_New.Kasy;
 using Bingo_New.Kontrahenci;
 using Bingo_New.Producenci;
@@ -117,7 +116,7 @@ namespace Bingo_New.Raporty
                 _ZgloszenieKasySerwis.UrzadSkarbowy.Naczelnik = form.UrzadSkarbowy.NAZWA;
                 _ZgloszenieKasySerwis.UrzadSkarbowy.NrDomu = form.UrzadSkarbowy.NR_DOMU;
                 _ZgloszenieKasySerwis.UrzadSkarbowy.Ulica = form.UrzadSkarbowy.ADRES;
-                textBoxUrzad.Text = form.UrzadSkarbowy.NAZWA + " - " + form.UrzadSkarbowy.KOD + " " + form.UrzadSkarbowy.MIASTO + " ul." + form.UrzadSkarbowy.ADRES + " " + form.UrzadSkarbowy.NR_DOMU;
+                textBoxUrzad.Text = form.UrzadSkarbowy.NAZWA + " - " + form.UrzadSkarbowy.KOD_POCZTOWY + " " + form.UrzadSkarbowy.MIASTO + " ul." + form.UrzadSkarbowy.ADRES + " " + form.UrzadSkarbowy.NR_DOMU;
             }
         }
 

@@ -55,8 +55,8 @@ namespace Bingo_New.Raporty
                 _UrzadSkarbowyNazwa = UrzedySkarboweForm.UrzadSkarbowy.NAZWA;
                 // The address is stored apart from the name so the printed box can show them on
                 // separate lines. The text box shows both joined by " - ".
-                _UrzadSkarbowyAdres = UrzedySkarboweForm.UrzadSkarbowy.KOD + " " + UrzedySkarboweForm.UrzadSkarbowy.MIASTO + " ul." + UrzedySkarboweForm.UrzadSkarbowy.ADRES + " " + UrzedySkarboweForm.UrzadSkarbowy.NR_DOMU;
-                textBoxUrzad.Text = UrzedySkarboweForm.UrzadSkarbowy.NAZWA + " - " + UrzedySkarboweForm.UrzadSkarbowy.KOD + " " + UrzedySkarboweForm.UrzadSkarbowy.MIASTO + " ul." + UrzedySkarboweForm.UrzadSkarbowy.ADRES + " " + UrzedySkarboweForm.UrzadSkarbowy.NR_DOMU;
+                _UrzadSkarbowyAdres = UrzedySkarboweForm.UrzadSkarbowy.KOD_POCZTOWY + " " + UrzedySkarboweForm.UrzadSkarbowy.MIASTO + " ul." + UrzedySkarboweForm.UrzadSkarbowy.ADRES + " " + UrzedySkarboweForm.UrzadSkarbowy.NR_DOMU;
+                textBoxUrzad.Text = UrzedySkarboweForm.UrzadSkarbowy.NAZWA + " - " + UrzedySkarboweForm.UrzadSkarbowy.KOD_POCZTOWY + " " + UrzedySkarboweForm.UrzadSkarbowy.MIASTO + " ul." + UrzedySkarboweForm.UrzadSkarbowy.ADRES + " " + UrzedySkarboweForm.UrzadSkarbowy.NR_DOMU;
             }
         }
 

@@ -1,0 +1,118 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Data.Odbc;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+// The tests share one database and Mono's Windows Forms, so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Bingo_New.Tests
+{
+    /// <summary>
+    /// The test database (infostar_test from tests/App.config, loaded from db/schema.sql by
+    /// scripts/prepare.sh): every test empties it and puts in its own rows.
+    /// </summary>
+    public static class Baza
+    {
+        static readonly string ConnectionString = ConfigurationManager.ConnectionStrings["infostar"].ConnectionString;
+
+        public static void Wyczysc()
+        {
+            foreach (string tabela in Tabela("SHOW TABLES").Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList())
+                Wykonaj("DELETE FROM " + tabela);
+        }
+
+        public static int Wykonaj(string sql, params object[] wartosci)
+        {
+            using (var conn = new OdbcConnection(ConnectionString))
+            using (var cmd = Polecenie(conn, sql, wartosci))
+            {
+                cmd.ExecuteNonQuery();
+                cmd.Parameters.Clear();
+                cmd.CommandText = "SELECT LAST_INSERT_ID()";
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        public static object Wartosc(string sql, params object[] wartosci)
+        {
+            using (var conn = new OdbcConnection(ConnectionString))
+            using (var cmd = Polecenie(conn, sql, wartosci))
+                return cmd.ExecuteScalar();
+        }
+
+        public static DataTable Tabela(string sql, params object[] wartosci)
+        {
+            using (var conn = new OdbcConnection(ConnectionString))
+            using (var cmd = Polecenie(conn, sql, wartosci))
+            {
+                var tabela = new DataTable();
+                tabela.Load(cmd.ExecuteReader());
+                return tabela;
+            }
+        }
+
+        static OdbcCommand Polecenie(OdbcConnection conn, string sql, object[] wartosci)
+        {
+            conn.Open();
+            var cmd = new OdbcCommand(sql, conn);
+            foreach (object wartosc in wartosci)
+                cmd.Parameters.AddWithValue("@p" + cmd.Parameters.Count, wartosc ?? DBNull.Value);
+            return cmd;
+        }
+    }
+
+    /// <summary>Drives the program's windows as a user would.</summary>
+    public static class Okna
+    {
+        /// <summary>Pumps the message loop until the condition holds (or fails after 15 s).</summary>
+        public static void Czekaj(Func<bool> warunek)
+        {
+            var zegar = Stopwatch.StartNew();
+            while (!warunek())
+            {
+                Assert.True(zegar.Elapsed < TimeSpan.FromSeconds(15), "Nie doczekano się stanu okna.");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        public static T Kontrolka<T>(Control okno, string nazwa) where T : Control
+        {
+            return (T)okno.Controls.Find(nazwa, true).Single();
+        }
+
+        public static void Kliknij(Control okno, string nazwa)
+        {
+            Kontrolka<Button>(okno, nazwa).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs an action that opens a modal window, and meanwhile hands that window (the first
+        /// open form of type T) to obsluz, which is to close it.
+        /// </summary>
+        public static void ZDialogiem<T>(Action otworz, Action<T> obsluz) where T : Form
+        {
+            Exception blad = null;
+            var zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                zegar.Stop();
+                try { obsluz(dialog); }
+                catch (Exception ex) { blad = ex; dialog.Close(); }
+            };
+            zegar.Start();
+            otworz();
+            zegar.Dispose();
+            if (blad != null)
+                throw blad;
+        }
+    }
+}
