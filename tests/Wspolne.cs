@@ -4,6 +4,8 @@ using System.Data;
 using System.Data.Odbc;
 using System.Diagnostics;
 using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -66,18 +68,40 @@ namespace Bingo_New.Tests
         }
     }
 
-    /// <summary>Drives the program's windows as a user would.</summary>
+    /// <summary>
+    /// Drives the program's windows as a user would. Mono's Application.DoEvents does not return
+    /// while a grid keeps repainting itself (KasyForm writes Lp while painting), so a test runs
+    /// inside a message loop of its own and waits with await.
+    /// </summary>
     public static class Okna
     {
-        /// <summary>Pumps the message loop until the condition holds (or fails after 15 s).</summary>
-        public static void Czekaj(Func<bool> warunek)
+        public static void Uruchom(Func<Task> test)
+        {
+            Exception blad = null;
+            var start = new Timer { Interval = 1 };
+            start.Tick += async (s, e) =>
+            {
+                start.Dispose();
+                try { await test(); }
+                catch (Exception ex) { blad = ex; }
+                foreach (Form okno in Application.OpenForms.Cast<Form>().ToList())
+                    okno.Dispose();
+                Application.ExitThread();
+            };
+            start.Start();
+            Application.Run();
+            if (blad != null)
+                ExceptionDispatchInfo.Capture(blad).Throw();
+        }
+
+        /// <summary>Lets the message loop run until the condition holds (or fails after 15 s).</summary>
+        public static async Task Czekaj(Func<bool> warunek)
         {
             var zegar = Stopwatch.StartNew();
             while (!warunek())
             {
                 Assert.True(zegar.Elapsed < TimeSpan.FromSeconds(15), "Nie doczekano się stanu okna.");
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                await Task.Delay(20);
             }
         }
 
@@ -93,26 +117,26 @@ namespace Bingo_New.Tests
 
         /// <summary>
         /// Runs an action that opens a modal window, and meanwhile hands that window (the first
-        /// open form of type T) to obsluz, which is to close it.
+        /// visible open form of type T) to obsluz, which is to close it.
         /// </summary>
-        public static void ZDialogiem<T>(Action otworz, Action<T> obsluz) where T : Form
+        public static void ZDialogiem<T>(Action otworz, Func<T, Task> obsluz) where T : Form
         {
             Exception blad = null;
             var zegar = new Timer { Interval = 50 };
-            zegar.Tick += (s, e) =>
+            zegar.Tick += async (s, e) =>
             {
                 T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (dialog == null)
                     return;
                 zegar.Stop();
-                try { obsluz(dialog); }
+                try { await obsluz(dialog); }
                 catch (Exception ex) { blad = ex; dialog.Close(); }
             };
             zegar.Start();
             otworz();
             zegar.Dispose();
             if (blad != null)
-                throw blad;
+                ExceptionDispatchInfo.Capture(blad).Throw();
         }
     }
 }

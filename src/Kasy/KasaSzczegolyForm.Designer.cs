@@ -515,7 +515,7 @@ namespace Bingo_New.Kasy
             this.errorProvider1.SetIconAlignment(this.textBoxPrzegladKto, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxPrzegladKto.Location = new System.Drawing.Point(110, 48);
             this.textBoxPrzegladKto.Name = "textBoxPrzegladKto";
-            this.textBoxPrzegladKto.Size = new System.Drawing.Size(220, 20);
+            this.textBoxPrzegladKto.Size = new System.Drawing.Size(200, 20);
             this.textBoxPrzegladKto.TabIndex = 37;
             this.textBoxPrzegladKto.ReadOnly = true;
             // 
@@ -530,10 +530,10 @@ namespace Bingo_New.Kasy
             // 
             // textBoxPrzegladPowod
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxPrzegladPowod, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
+            this.errorProvider1.SetIconAlignment(this.textBoxPrzegladPowod, System.Windows.Forms.ErrorIconAlignment.MiddleRight);
             this.textBoxPrzegladPowod.Location = new System.Drawing.Point(110, 74);
             this.textBoxPrzegladPowod.Name = "textBoxPrzegladPowod";
-            this.textBoxPrzegladPowod.Size = new System.Drawing.Size(220, 20);
+            this.textBoxPrzegladPowod.Size = new System.Drawing.Size(200, 20);
             this.textBoxPrzegladPowod.TabIndex = 39;
             // 
             // labelOpis
@@ -848,7 +848,6 @@ namespace Bingo_New.Kasy
             this.buttonAnuluj.TabIndex = 2;
             this.buttonAnuluj.Text = "Anuluj";
             this.buttonAnuluj.UseVisualStyleBackColor = true;
-            this.buttonAnuluj.Click += new System.EventHandler(this.buttonAnuluj_Click);
             // 
             // errorProvider1
             // 

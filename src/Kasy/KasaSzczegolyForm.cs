@@ -44,6 +44,9 @@ namespace Bingo_New.Kasy
             Kasa.BeginEdit();
             InitializeComponent();
 
+            dataGridViewCzynnosci.AutoGenerateColumns = false;
+            dataGridViewWiadomosci.AutoGenerateColumns = false;
+            dataGridViewHistoria.AutoGenerateColumns = false;
             columnTyp.DataSource = Enum.GetValues(typeof(TypCzynnosciSerwisowej));
             columnTyp.ValueType = typeof(TypCzynnosciSerwisowej);
             czynnosci = new BindingList<CzynnoscSerwisowaModel>(Kasa.CzynnosciSerwisowe.Where(w => !w.Kasuj).ToList());
@@ -149,7 +152,11 @@ namespace Bingo_New.Kasy
                 checkBoxPrzeglad2Lata, dateTimePickerPrzeglad, textBoxPrzegladKto, textBoxPrzegladPowod })
                 foreach (Binding binding in control.DataBindings)
                     if (binding.BindingMemberInfo.BindingField == e.PropertyName)
+                    {
                         binding.ReadValue();
+                        // Mono's picker does not repaint for a new CustomFormat.
+                        control.Invalidate();
+                    }
         }
 
         private void WczytajTypy(TypKasyModel wybrany)
@@ -306,23 +313,19 @@ namespace Bingo_New.Kasy
             Kasa.CzynnosciSerwisowe.RemoveAll(w => w.Kasuj);
             Kasa.EndEdit();
             DialogResult = DialogResult.OK;
-            Close();
         }
 
-        private void buttonAnuluj_Click(object sender, EventArgs e)
-        {
-            Kasa.CancelEdit();
-            DialogResult = DialogResult.Cancel;
-            Close();
-        }
-
+        /// <summary>
+        /// Anuluj (DialogResult Cancel), Esc and the close box all end here, after the last write
+        /// of the fields: Mono validates, and so writes, every field when Close() is called, so
+        /// the buttons only set DialogResult.
+        /// </summary>
         private void KasaSzczegolyForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             Kasa.PropertyChanged -= Kasa_PropertyChanged;
             if (DialogResult != DialogResult.OK)
             {
-                // Also for the window's close box. CancelEdit does not cover the lists: they are
-                // read again as stored.
+                // CancelEdit does not cover the lists: they are read again as stored.
                 Kasa.CancelEdit();
                 if (!przeglad && Kasa.Id != 0)
                 {

@@ -183,7 +183,6 @@ namespace Bingo_New.Kasy
             this.buttonAnuluj.TabIndex = 14;
             this.buttonAnuluj.Text = "Anuluj";
             this.buttonAnuluj.UseVisualStyleBackColor = true;
-            this.buttonAnuluj.Click += new System.EventHandler(this.buttonAnuluj_Click);
             // 
             // errorProvider1
             // 

@@ -61,13 +61,6 @@ namespace Bingo_New.Kasy
             // Writes the field being edited, which a click that keeps the focus does not validate.
             ValidateChildren();
             DialogResult = DialogResult.OK;
-            Close();
-        }
-
-        private void buttonAnuluj_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
         }
     }
 }

@@ -1,5 +1,6 @@
 using Bingo_New.Model;
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Bingo_New.Kontrahenci
@@ -17,6 +18,8 @@ namespace Bingo_New.Kontrahenci
             InitializeComponent();
             dataGridViewKontrahenci.AutoGenerateColumns = false;
             buttonWybierz.Visible = trybWybierz;
+            // Mono would otherwise start on the first button; the search starts in the filter.
+            ActiveControl = textBoxFiltrNazwa;
             textBoxFiltrNazwa.Text = filtr;
             Szukaj();
         }
@@ -26,8 +29,13 @@ namespace Bingo_New.Kontrahenci
             try
             {
                 // KontrahenciGet opens its own connection and gives the full name (KTO, KTO1, KTO2).
+                // Its city and NIP conditions name columns that the joined tax office has too, which
+                // the server rejects as ambiguous, so those two filters are applied here.
+                var miasto = textBoxFiltrMiasto.Text.ToLower();
+                var nip = textBoxFiltrNip.Text.Replace("-", "");
                 dataGridViewKontrahenci.DataSource = Main.BazaDanych.KontrahenciGet(textBoxFiltrKod.Text,
-                    textBoxFiltrNazwa.Text, textBoxFiltrMiasto.Text, textBoxFiltrNip.Text);
+                    textBoxFiltrNazwa.Text, "", "")
+                    .Where(w => w.Miasto.ToLower().Contains(miasto) && w.Nip.Contains(nip)).ToList();
             }
             catch (Exception ex)
             {

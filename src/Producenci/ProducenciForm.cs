@@ -17,6 +17,8 @@ namespace Bingo_New.Producenci
             InitializeComponent();
             dataGridViewProducenci.AutoGenerateColumns = false;
             buttonWybierz.Visible = trybWybierz;
+            // Mono would otherwise start on the first button; the search starts in the filter.
+            ActiveControl = textBoxFiltrNazwa;
             Szukaj();
         }
 

@@ -211,7 +211,7 @@ namespace Bingo_New.Serwisanci
             this.ColumnTerminWaznosci.HeaderText = "Termin ważności";
             this.ColumnTerminWaznosci.Name = "ColumnTerminWaznosci";
             this.ColumnTerminWaznosci.ReadOnly = true;
-            this.ColumnTerminWaznosci.Width = 90;
+            this.ColumnTerminWaznosci.Width = 100;
             // 
             // buttonZamknij
             // 

@@ -17,6 +17,8 @@ namespace Bingo_New.Serwisanci
             InitializeComponent();
             dataGridViewSerwisanci.AutoGenerateColumns = false;
             buttonWybierz.Visible = trybWybierz;
+            // Mono would otherwise start on the first button; the search starts in the filter.
+            ActiveControl = textBoxFiltrNazwisko;
             Szukaj();
         }
 

@@ -18,6 +18,8 @@ namespace Bingo_New.UrzedySkarbowe
             InitializeComponent();
             dataGridViewUrzedy.AutoGenerateColumns = false;
             buttonWybierz.Visible = trybWybierz;
+            // Mono would otherwise start on the first button; the search starts in the filter.
+            ActiveControl = textBoxFiltrNazwa;
             textBoxFiltrNazwa.Text = filtr;
             Szukaj();
         }
