@@ -22,9 +22,7 @@ namespace Bingo_New.Model.DbModel
         {
             lock (blokada)
             {
-                // A type saved since loading (TypKasySet does not call Odswierz) is not cached yet,
-                // so a miss reads the types again.
-                if (typyKasy == null || !typyKasy.ContainsKey(idTypuKasy))
+                if (typyKasy == null)
                     typyKasy = Main.BazaDanych.TypKasyGet().ToDictionary(t => t.Id);
                 typyKasy.TryGetValue(idTypuKasy, out TypKasyModel typ);
                 return typ;
