@@ -21,9 +21,6 @@ namespace Bingo_New
         public Main()
         {
             InitializeComponent();
-            // The older data-access methods (producer, customer and address lists) use the shared
-            // connection.
-            BazaDanych.OtworzPolaczenie("");
         }
 
         public static void ErrorMessage(Exception ex)

@@ -2369,7 +2369,8 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                                 // reading, not from the difference.
                                 double pozostajaceNaModule = Convert.ToDouble(row["ILE_RAPORTOW"]) - Convert.ToDouble(row["ILOSC"]);
                                 row["SZACOWANA_DATA"] = dat1.AddDays(pozostajaceNaModule / iledziennie).Date;
-                                row["SZACOWANA_ILOSC"] = (DateTime.Now.Date - dat1).TotalDays * iledziennie + ile;
+                                // As with one reading: the latest reading plus the rate times the days since.
+                                row["SZACOWANA_ILOSC"] = (DateTime.Now.Date - dat1).TotalDays * iledziennie + Convert.ToDouble(row["ILOSC"]);
                                 row["ILE_NA_DZIEN"] = iledziennie;
                             }
                         }

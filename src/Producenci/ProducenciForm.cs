@@ -24,9 +24,11 @@ namespace Bingo_New.Producenci
 
         private void Szukaj()
         {
-            // Producenci_Lista reads through the shared connection and returns null on an error,
-            // which leaves the grid empty.
+            // Producenci_Lista reads through the shared connection, opened here for the call as the
+            // given forms do, and returns null on an error, which leaves the grid empty.
+            Main.BazaDanych.OtworzPolaczenie("");
             dataGridViewProducenci.DataSource = Main.BazaDanych.Producenci_Lista(textBoxFiltrNazwa.Text);
+            Main.BazaDanych.ZamknijPolaczenie();
         }
 
         private void buttonSzukaj_Click(object sender, EventArgs e)
