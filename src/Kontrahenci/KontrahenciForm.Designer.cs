@@ -19,10 +19,6 @@ namespace Bingo_New.Kontrahenci
         {
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.buttonSzukaj = new System.Windows.Forms.Button();
-            this.textBoxFiltrNip = new System.Windows.Forms.TextBox();
-            this.label4 = new System.Windows.Forms.Label();
-            this.textBoxFiltrMiasto = new System.Windows.Forms.TextBox();
-            this.label3 = new System.Windows.Forms.Label();
             this.textBoxFiltrNazwa = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.textBoxFiltrKod = new System.Windows.Forms.TextBox();
@@ -58,10 +54,6 @@ namespace Bingo_New.Kontrahenci
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer1.Panel1.Controls.Add(this.buttonSzukaj);
-            this.splitContainer1.Panel1.Controls.Add(this.textBoxFiltrNip);
-            this.splitContainer1.Panel1.Controls.Add(this.label4);
-            this.splitContainer1.Panel1.Controls.Add(this.textBoxFiltrMiasto);
-            this.splitContainer1.Panel1.Controls.Add(this.label3);
             this.splitContainer1.Panel1.Controls.Add(this.textBoxFiltrNazwa);
             this.splitContainer1.Panel1.Controls.Add(this.label2);
             this.splitContainer1.Panel1.Controls.Add(this.textBoxFiltrKod);
@@ -73,47 +65,13 @@ namespace Bingo_New.Kontrahenci
             // 
             // buttonSzukaj
             // 
-            this.buttonSzukaj.Location = new System.Drawing.Point(679, 7);
+            this.buttonSzukaj.Location = new System.Drawing.Point(346, 7);
             this.buttonSzukaj.Name = "buttonSzukaj";
             this.buttonSzukaj.Size = new System.Drawing.Size(75, 23);
-            this.buttonSzukaj.TabIndex = 4;
+            this.buttonSzukaj.TabIndex = 2;
             this.buttonSzukaj.Text = "Szukaj";
             this.buttonSzukaj.UseVisualStyleBackColor = true;
             this.buttonSzukaj.Click += new System.EventHandler(this.buttonSzukaj_Click);
-            // 
-            // textBoxFiltrNip
-            // 
-            this.textBoxFiltrNip.Location = new System.Drawing.Point(560, 9);
-            this.textBoxFiltrNip.Name = "textBoxFiltrNip";
-            this.textBoxFiltrNip.Size = new System.Drawing.Size(100, 20);
-            this.textBoxFiltrNip.TabIndex = 3;
-            this.textBoxFiltrNip.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxFiltr_KeyDown);
-            // 
-            // label4
-            // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(529, 12);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(28, 13);
-            this.label4.TabIndex = 0;
-            this.label4.Text = "NIP:";
-            // 
-            // textBoxFiltrMiasto
-            // 
-            this.textBoxFiltrMiasto.Location = new System.Drawing.Point(390, 9);
-            this.textBoxFiltrMiasto.Name = "textBoxFiltrMiasto";
-            this.textBoxFiltrMiasto.Size = new System.Drawing.Size(120, 20);
-            this.textBoxFiltrMiasto.TabIndex = 2;
-            this.textBoxFiltrMiasto.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxFiltr_KeyDown);
-            // 
-            // label3
-            // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(346, 12);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(41, 13);
-            this.label3.TabIndex = 0;
-            this.label3.Text = "Miasto:";
             // 
             // textBoxFiltrNazwa
             // 
@@ -289,10 +247,6 @@ namespace Bingo_New.Kontrahenci
 
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.Button buttonSzukaj;
-        private System.Windows.Forms.TextBox textBoxFiltrNip;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.TextBox textBoxFiltrMiasto;
-        private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox textBoxFiltrNazwa;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox textBoxFiltrKod;

@@ -1,6 +1,5 @@
 using Bingo_New.Model;
 using System;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace Bingo_New.Kontrahenci
@@ -30,12 +29,9 @@ namespace Bingo_New.Kontrahenci
             {
                 // KontrahenciGet opens its own connection and gives the full name (KTO, KTO1, KTO2).
                 // Its city and NIP conditions name columns that the joined tax office has too, which
-                // the server rejects as ambiguous, so those two filters are applied here.
-                var miasto = textBoxFiltrMiasto.Text.ToLower();
-                var nip = textBoxFiltrNip.Text.Replace("-", "");
+                // the server rejects as ambiguous, so only code and name are filtered.
                 dataGridViewKontrahenci.DataSource = Main.BazaDanych.KontrahenciGet(textBoxFiltrKod.Text,
-                    textBoxFiltrNazwa.Text, "", "")
-                    .Where(w => w.Miasto.ToLower().Contains(miasto) && w.Nip.Contains(nip)).ToList();
+                    textBoxFiltrNazwa.Text, "", "");
             }
             catch (Exception ex)
             {

@@ -27,7 +27,6 @@ namespace Bingo_New.UrzedySkarbowe
             this.label1 = new System.Windows.Forms.Label();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.dataGridViewUrzedy = new System.Windows.Forms.DataGridView();
-            this.ColumnKod = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnNazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnKodPocztowy = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnMiasto = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -150,7 +149,6 @@ namespace Bingo_New.UrzedySkarbowe
             this.dataGridViewUrzedy.AllowUserToResizeRows = false;
             this.dataGridViewUrzedy.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewUrzedy.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.ColumnKod,
             this.ColumnNazwa,
             this.ColumnKodPocztowy,
             this.ColumnMiasto,
@@ -167,14 +165,6 @@ namespace Bingo_New.UrzedySkarbowe
             this.dataGridViewUrzedy.TabIndex = 0;
             this.dataGridViewUrzedy.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewUrzedy_CellDoubleClick);
             this.dataGridViewUrzedy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridViewUrzedy_KeyDown);
-            // 
-            // ColumnKod
-            // 
-            this.ColumnKod.DataPropertyName = "KOD";
-            this.ColumnKod.HeaderText = "Kod";
-            this.ColumnKod.Name = "ColumnKod";
-            this.ColumnKod.ReadOnly = true;
-            this.ColumnKod.Width = 50;
             // 
             // ColumnNazwa
             // 
@@ -276,7 +266,6 @@ namespace Bingo_New.UrzedySkarbowe
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.SplitContainer splitContainer2;
         private System.Windows.Forms.DataGridView dataGridViewUrzedy;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnKod;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnNazwa;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnKodPocztowy;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnMiasto;
