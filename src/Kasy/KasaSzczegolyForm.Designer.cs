@@ -68,7 +68,6 @@ namespace Bingo_New.Kasy
             this.groupBoxPrzeglad = new System.Windows.Forms.GroupBox();
             this.labelPrzegladData = new System.Windows.Forms.Label();
             this.dateTimePickerPrzeglad = new System.Windows.Forms.DateTimePicker();
-            this.buttonWylicz = new System.Windows.Forms.Button();
             this.labelPrzegladKto = new System.Windows.Forms.Label();
             this.textBoxPrzegladKto = new System.Windows.Forms.TextBox();
             this.labelPrzegladPowod = new System.Windows.Forms.Label();
@@ -184,7 +183,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxNazwa
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxNazwa, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxNazwa.Location = new System.Drawing.Point(130, 12);
             this.textBoxNazwa.Name = "textBoxNazwa";
             this.textBoxNazwa.Size = new System.Drawing.Size(230, 20);
@@ -202,7 +200,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxNumerFabryczny
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxNumerFabryczny, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxNumerFabryczny.Location = new System.Drawing.Point(130, 38);
             this.textBoxNumerFabryczny.Name = "textBoxNumerFabryczny";
             this.textBoxNumerFabryczny.Size = new System.Drawing.Size(230, 20);
@@ -219,7 +216,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxNumerUnikatowy
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxNumerUnikatowy, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxNumerUnikatowy.Location = new System.Drawing.Point(130, 64);
             this.textBoxNumerUnikatowy.Name = "textBoxNumerUnikatowy";
             this.textBoxNumerUnikatowy.Size = new System.Drawing.Size(230, 20);
@@ -236,7 +232,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxNumerEwidencyjny
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxNumerEwidencyjny, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxNumerEwidencyjny.Location = new System.Drawing.Point(130, 90);
             this.textBoxNumerEwidencyjny.Name = "textBoxNumerEwidencyjny";
             this.textBoxNumerEwidencyjny.Size = new System.Drawing.Size(230, 20);
@@ -281,7 +276,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxKontrahent
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxKontrahent, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxKontrahent.Location = new System.Drawing.Point(130, 142);
             this.textBoxKontrahent.Name = "textBoxKontrahent";
             this.textBoxKontrahent.Size = new System.Drawing.Size(190, 20);
@@ -309,7 +303,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxKontrahentAdres
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxKontrahentAdres, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxKontrahentAdres.Location = new System.Drawing.Point(130, 168);
             this.textBoxKontrahentAdres.Name = "textBoxKontrahentAdres";
             this.textBoxKontrahentAdres.Size = new System.Drawing.Size(230, 20);
@@ -356,7 +349,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxOkrag
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxOkrag, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxOkrag.Location = new System.Drawing.Point(130, 246);
             this.textBoxOkrag.Name = "textBoxOkrag";
             this.textBoxOkrag.Size = new System.Drawing.Size(230, 20);
@@ -373,7 +365,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxBranza
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxBranza, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxBranza.Location = new System.Drawing.Point(130, 272);
             this.textBoxBranza.Name = "textBoxBranza";
             this.textBoxBranza.Size = new System.Drawing.Size(230, 20);
@@ -460,7 +451,6 @@ namespace Bingo_New.Kasy
             // 
             this.groupBoxPrzeglad.Controls.Add(this.labelPrzegladData);
             this.groupBoxPrzeglad.Controls.Add(this.dateTimePickerPrzeglad);
-            this.groupBoxPrzeglad.Controls.Add(this.buttonWylicz);
             this.groupBoxPrzeglad.Controls.Add(this.labelPrzegladKto);
             this.groupBoxPrzeglad.Controls.Add(this.textBoxPrzegladKto);
             this.groupBoxPrzeglad.Controls.Add(this.labelPrzegladPowod);
@@ -491,16 +481,6 @@ namespace Bingo_New.Kasy
             this.dateTimePickerPrzeglad.Size = new System.Drawing.Size(130, 20);
             this.dateTimePickerPrzeglad.TabIndex = 34;
             // 
-            // buttonWylicz
-            // 
-            this.buttonWylicz.Location = new System.Drawing.Point(250, 19);
-            this.buttonWylicz.Name = "buttonWylicz";
-            this.buttonWylicz.Size = new System.Drawing.Size(80, 23);
-            this.buttonWylicz.TabIndex = 35;
-            this.buttonWylicz.Text = "Wylicz";
-            this.buttonWylicz.UseVisualStyleBackColor = true;
-            this.buttonWylicz.Click += new System.EventHandler(this.buttonWylicz_Click);
-            // 
             // labelPrzegladKto
             // 
             this.labelPrzegladKto.AutoSize = true;
@@ -512,7 +492,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxPrzegladKto
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxPrzegladKto, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxPrzegladKto.Location = new System.Drawing.Point(110, 48);
             this.textBoxPrzegladKto.Name = "textBoxPrzegladKto";
             this.textBoxPrzegladKto.Size = new System.Drawing.Size(200, 20);
@@ -530,7 +509,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxPrzegladPowod
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxPrzegladPowod, System.Windows.Forms.ErrorIconAlignment.MiddleRight);
             this.textBoxPrzegladPowod.Location = new System.Drawing.Point(110, 74);
             this.textBoxPrzegladPowod.Name = "textBoxPrzegladPowod";
             this.textBoxPrzegladPowod.Size = new System.Drawing.Size(200, 20);
@@ -547,7 +525,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxOpis
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxOpis, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxOpis.Location = new System.Drawing.Point(130, 298);
             this.textBoxOpis.Name = "textBoxOpis";
             this.textBoxOpis.Size = new System.Drawing.Size(610, 120);
@@ -745,7 +722,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxWiadomoscKto
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxWiadomoscKto, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxWiadomoscKto.Location = new System.Drawing.Point(80, 416);
             this.textBoxWiadomoscKto.Name = "textBoxWiadomoscKto";
             this.textBoxWiadomoscKto.Size = new System.Drawing.Size(120, 20);
@@ -764,7 +740,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxWiadomosc
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxWiadomosc, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxWiadomosc.Location = new System.Drawing.Point(80, 442);
             this.textBoxWiadomosc.Name = "textBoxWiadomosc";
             this.textBoxWiadomosc.Size = new System.Drawing.Size(575, 20);
@@ -922,7 +897,6 @@ namespace Bingo_New.Kasy
         private System.Windows.Forms.GroupBox groupBoxPrzeglad;
         private System.Windows.Forms.Label labelPrzegladData;
         private System.Windows.Forms.DateTimePicker dateTimePickerPrzeglad;
-        private System.Windows.Forms.Button buttonWylicz;
         private System.Windows.Forms.Label labelPrzegladKto;
         private System.Windows.Forms.TextBox textBoxPrzegladKto;
         private System.Windows.Forms.Label labelPrzegladPowod;

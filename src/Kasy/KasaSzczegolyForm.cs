@@ -58,7 +58,7 @@ namespace Bingo_New.Kasy
 
             WczytajTypy(Kasa.TypKasy ?? new TypKasyModel());
             PokazKontrahenta();
-            WczytajAdresy(Kasa.AdresInstalacji ?? new AdresModel());
+            WczytajAdresy(Kasa.AdresInstalacji);
             CreateBinding();
             Kasa.PropertyChanged += Kasa_PropertyChanged;
 
@@ -201,7 +201,7 @@ namespace Bingo_New.Kasy
             TypKasyModel typKasy = (TypKasyModel)comboBoxTypKasy.SelectedItem;
             // On the blank entry the button adds a type; TypKasySet needs a producer object.
             if (typKasy.Id == 0)
-                typKasy = new TypKasyModel() { Producent = new ProducentModel(), Aktywny = true };
+                typKasy = new TypKasyModel() { Producent = new ProducentModel() };
             if (new TypKasySzczegolyForm(false, typKasy).ShowDialog() == DialogResult.OK)
             {
                 Model.DbModel.Db.Odswierz();
@@ -277,11 +277,6 @@ namespace Bingo_New.Kasy
                 wiadomosci.Add(new KasaWiadomosciModel() { Kto = textBoxWiadomoscKto.Text, Wiadomosc = textBoxWiadomosc.Text });
                 textBoxWiadomosc.Clear();
             }
-        }
-
-        private void buttonWylicz_Click(object sender, EventArgs e)
-        {
-            Kasa.PrzegladAutoUstaw();
         }
 
         private void buttonZapisz_Click(object sender, EventArgs e)

@@ -121,7 +121,6 @@ namespace Bingo_New.Kasy
             // 
             // textBoxNumerRaportu
             // 
-            this.errorProvider1.SetIconAlignment(this.textBoxNumerRaportu, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
             this.textBoxNumerRaportu.Location = new System.Drawing.Point(130, 90);
             this.textBoxNumerRaportu.Name = "textBoxNumerRaportu";
             this.textBoxNumerRaportu.Size = new System.Drawing.Size(250, 20);

@@ -47,12 +47,18 @@ namespace Bingo_New.Kasy
             if (producenciForm.ShowDialog() == DialogResult.OK)
             {
                 TypKasy.Producent = Model.DbModel.Db.Producent(producenciForm.Producent.ID);
+                // Producent raises no change, so its box is read again.
+                textBoxProducent.DataBindings[0].ReadValue();
             }
 
         }
 
         private void buttonZapisz_Click (object sender, EventArgs e)
         {
+            // The required name is checked even when its box was never entered. Enabled only:
+            // Mono would also validate the disabled producer box, whose text is no producer.
+            if (!ValidateChildren(ValidationConstraints.Enabled))
+                return;
             bool success = Main.BazaDanych.TypKasySet(TypKasy);
             if (success)
             {

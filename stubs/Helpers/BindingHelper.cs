@@ -35,7 +35,7 @@ namespace Helpers
                     errorProvider.SetError(e.Binding.Control, "");
                 else
                 {
-                    errorProvider.SetError(e.Binding.Control, "Nieprawidłowa wartość");
+                    UstawBlad(e.Binding.Control, "Nieprawidłowa wartość");
                     e.Cancel = true;
                 }
             };
@@ -52,13 +52,25 @@ namespace Helpers
             {
                 if (string.IsNullOrWhiteSpace(control.Text))
                 {
-                    errorProvider.SetError(control, Wymagane);
+                    UstawBlad(control, Wymagane);
                     e.Cancel = true;
                 }
                 // Only its own message is cleared: a parse error set by the binding stays.
                 else if (errorProvider.GetError(control) == Wymagane)
                     errorProvider.SetError(control, "");
             };
+        }
+
+        /// <summary>
+        /// Mono's ErrorProvider places the icon of a control given an alignment in the designer
+        /// before the form scales, which then moves the icon under the control; a change of
+        /// padding places it anew.
+        /// </summary>
+        private void UstawBlad(Control control, string blad)
+        {
+            errorProvider.SetIconPadding(control, 1);
+            errorProvider.SetIconPadding(control, 0);
+            errorProvider.SetError(control, blad);
         }
     }
 }
