@@ -82,6 +82,9 @@ namespace Bingo_New.Tests
             start.Tick += async (s, e) =>
             {
                 start.Dispose();
+                // Mono's Application.Run leaves xunit's context current: the test's awaits must
+                // come back to this window thread.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 try { await test(); }
                 catch (Exception ex) { blad = ex; }
                 foreach (Form okno in Application.OpenForms.Cast<Form>().ToList())

@@ -928,7 +928,7 @@ namespace Bingo_New.Kasy
             // 
             // ColumnPrzegladKasaTelKod
             // 
-            this.ColumnPrzegladKasaTelKod.DataPropertyName = "PrzegladTelKod";
+            this.ColumnPrzegladKasaTelKod.DataPropertyName = "PrzegladKasaTelKod";
             this.ColumnPrzegladKasaTelKod.HeaderText = "KasaTelKod";
             this.ColumnPrzegladKasaTelKod.Name = "ColumnPrzegladKasaTelKod";
             this.ColumnPrzegladKasaTelKod.ReadOnly = true;

@@ -340,8 +340,10 @@ namespace Bingo_New.Kasy
             if (e.RowIndex >= 0)
             {
                 // Lp is written at paint time, so it follows the order on screen after sorting or
-                // filtering.
-                customDataGridViewKasy["Lp", e.RowIndex].Value = e.RowIndex + 1;
+                // filtering. Only a changed number is written: on Mono every write repaints the
+                // grid, which otherwise never stops repainting and starves other windows.
+                if (!Equals(customDataGridViewKasy["Lp", e.RowIndex].Value, e.RowIndex + 1))
+                    customDataGridViewKasy["Lp", e.RowIndex].Value = e.RowIndex + 1;
                 var kasa = customDataGridViewKasy.Rows[e.RowIndex].DataBoundItem as KasaModel;
                 // Only a register whose Aktywna is false is shaded red.
                 if (kasa.Aktywna is false)
@@ -424,9 +426,10 @@ namespace Bingo_New.Kasy
                         iTmpWidth = (int)(Math.Floor((double)((double)GridCol.Width / (double)iTotalWidth * (double)iTotalWidth * ((double)e.MarginBounds.Width / (double)iTotalWidth))));
 
                         // This is overwritten for every visible column, so the header height ends
-                        // up as the last visible column's text height plus 11.
+                        // up as the last visible column's text height plus 11. The header cell's
+                        // style is read: on Mono a column's InheritedStyle has no font or colour.
                         iHeaderHeight = (int)(e.Graphics.MeasureString(GridCol.HeaderText,
-                                GridCol.InheritedStyle.Font, iTmpWidth).Height) + 11;
+                                GridCol.HeaderCell.InheritedStyle.Font, iTmpWidth).Height) + 11;
 
                         // Save width and height of headres
                         arrColumnLefts.Add(iLeftMargin);
@@ -494,7 +497,7 @@ namespace Bingo_New.Kasy
                                     (int)arrColumnWidths[iCount], iHeaderHeight));
 
                                 e.Graphics.DrawString(GridCol.HeaderText,
-                                    GridCol.InheritedStyle.Font, new SolidBrush(GridCol.InheritedStyle.ForeColor),
+                                    GridCol.HeaderCell.InheritedStyle.Font, new SolidBrush(GridCol.HeaderCell.InheritedStyle.ForeColor),
                                     new RectangleF((int)arrColumnLefts[iCount], iTopMargin,
                                     (int)arrColumnWidths[iCount], iHeaderHeight), strFormat);
                                 iCount++;

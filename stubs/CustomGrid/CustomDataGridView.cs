@@ -69,17 +69,53 @@ namespace CustomGrid
                     if (!kolejnosc.ContainsKey(c))
                         c.Visible = false;
 
-            // Moving every column to the end, in the wanted order, leaves them in that order. .NET
-            // moves a column set to the last index to the end; Mono renumbers after each set and
-            // breaks ties by the column's Index, so there only an index past the last one moves it
-            // to the end (.NET refuses that index).
-            int koniec = Type.GetType("Mono.Runtime") != null ? Columns.Count : Columns.Count - 1;
-            var porzadek = Columns.Cast<DataGridViewColumn>()
+            UstawKolejnosc(Columns.Cast<DataGridViewColumn>()
                 .OrderBy(c => kolejnosc.TryGetValue(c, out int i) ? i : c.DisplayIndex)
                 .ThenBy(c => c.DisplayIndex)
-                .ToList();
+                .ToList());
+        }
+
+        private static readonly bool NaMono = Type.GetType("Mono.Runtime") != null;
+
+        // Moving every column to the end, in the wanted order, leaves them in that order. .NET
+        // moves a column set to the last index to the end; Mono renumbers after each set and
+        // breaks ties by the column's Index, so there only an index past the last one moves it
+        // to the end (.NET refuses that index).
+        private void UstawKolejnosc(List<DataGridViewColumn> porzadek)
+        {
+            int koniec = NaMono ? Columns.Count : Columns.Count - 1;
             foreach (var c in porzadek)
                 c.DisplayIndex = koniec;
+        }
+
+        // Mono's DataGridView has AllowUserToOrderColumns but never lets a header be dragged, so
+        // here (on Mono only) a header dropped on another one takes that column's place.
+        private DataGridViewColumn przenoszona;
+        private int przenoszonaSzerokosc;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            var hit = HitTest(e.X, e.Y);
+            przenoszona = NaMono && AllowUserToOrderColumns && e.Button == MouseButtons.Left
+                && hit.Type == DataGridViewHitTestType.ColumnHeader ? Columns[hit.ColumnIndex] : null;
+            przenoszonaSzerokosc = przenoszona?.Width ?? 0;
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            var hit = HitTest(e.X, e.Y);
+            // A changed width means the drag resized the column instead.
+            if (przenoszona != null && przenoszona.Width == przenoszonaSzerokosc
+                && hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex != przenoszona.Index)
+            {
+                var porzadek = Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
+                porzadek.Remove(przenoszona);
+                porzadek.Insert(Columns[hit.ColumnIndex].DisplayIndex, przenoszona);
+                UstawKolejnosc(porzadek);
+            }
+            przenoszona = null;
         }
 
         /// <summary>
