@@ -22,7 +22,9 @@ namespace Bingo_New.Model.DbModel
         {
             lock (blokada)
             {
-                if (typyKasy == null)
+                // A type saved elsewhere since loading (another workstation) is not cached yet, so
+                // a miss reads the types again.
+                if (typyKasy == null || !typyKasy.ContainsKey(idTypuKasy))
                     typyKasy = Main.BazaDanych.TypKasyGet().ToDictionary(t => t.Id);
                 typyKasy.TryGetValue(idTypuKasy, out TypKasyModel typ);
                 return typ;
