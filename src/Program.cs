@@ -10,6 +10,9 @@ namespace Bingo_New
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // As on .NET, an exception from a window's handler is shown and the program goes on;
+            // Mono's message loop would end the program.
+            Application.ThreadException += (s, e) => Bingo_New.Main.ErrorMessage(e.Exception);
             Application.Run(new Main());
         }
     }

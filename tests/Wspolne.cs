@@ -75,9 +75,11 @@ namespace Bingo_New.Tests
     /// </summary>
     public static class Okna
     {
-        public static void Uruchom(Func<Task> test)
+        /// <param name="petla">The message loop to run, by default an empty Application.Run().</param>
+        public static void Uruchom(Func<Task> test, Action petla = null)
         {
-            Exception blad = null;
+            // Stays set when the loop ends before the test does (Mono ends it on an unhandled error).
+            Exception blad = new Exception("Pętla komunikatów skończyła się przed końcem testu.");
             var start = new Timer { Interval = 1 };
             start.Tick += async (s, e) =>
             {
@@ -85,14 +87,14 @@ namespace Bingo_New.Tests
                 // Mono's Application.Run leaves xunit's context current: the test's awaits must
                 // come back to this window thread.
                 System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                try { await test(); }
+                try { await test(); blad = null; }
                 catch (Exception ex) { blad = ex; }
                 foreach (Form okno in Application.OpenForms.Cast<Form>().ToList())
                     okno.Dispose();
                 Application.ExitThread();
             };
             start.Start();
-            Application.Run();
+            (petla ?? Application.Run)();
             if (blad != null)
                 ExceptionDispatchInfo.Capture(blad).Throw();
         }
