@@ -26,10 +26,16 @@ namespace Bingo_New.Tests
         static readonly DateTime Dzis = DateTime.Today;
 
         /// <summary>
+        /// A day of the tests' year, which began 11 months ago: the inspections below stay within
+        /// the last year whenever the tests run.
+        /// </summary>
+        static DateTime Dzien(int miesiac, int dzien) => Dzis.AddMonths(-11).AddDays(new DateTime(2026, miesiac, dzien).DayOfYear - 1);
+
+        /// <summary>
         /// Four registers: K1 active, fiscalised two years ago (overdue), Elzab offline; K2 inactive,
         /// read out and liquidated, Posnet online; K3 active, no type, not fiscalised, installed at
-        /// another address, inspected on 2026-04-10; K4 active, fiscalised a month ago, Posnet
-        /// online, inspected on 2026-02-01.
+        /// another address, inspected on 10.04; K4 active, fiscalised three years ago, Posnet
+        /// online, inspected on 01.02.
         /// </summary>
         static void Dane()
         {
@@ -39,11 +45,11 @@ namespace Bingo_New.Tests
             Baza.Wykonaj("INSERT INTO sl_typy_kasy (ID, NAZWA, ID_PRODUCENTA, CZY_ONLINE) VALUES (1, 'Elzab Mini', 1, 0), (2, 'Posnet Ergo', 2, 1)");
             Baza.Wykonaj("INSERT INTO sl_adresy (ID, NAZWA, ID_KONTRAHENTA, KOD_POCZTOWY, MIEJSCOWOSC, ULICA, NUMER_DOMU, NUMER_LOKALU) VALUES (1, 'Filia', 1, '34-500', 'Zakopane', 'Krupówki', '5', '1')");
             string kasy = "INSERT INTO sl_kasy (ID, ID_KONTRAHENTA, ID_TYP_KASY, ID_ADRES, NRUNIK, NRFABR, AKTYWNA, FISKALIZACJA, DATA_FISKALIZACJI, ODCZYT, LIKWIDACJA, PLANOWANA_DATA_PRZEGLADU, BRANZA) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
-            Baza.Wykonaj(kasy, 1, 1, 1, 0, "AAA001", "F-100", 1, 1, Dzis.AddYears(-2), 0, 0, new DateTime(2026, 3, 1), "Apteka");
-            Baza.Wykonaj(kasy, 2, 2, 2, 0, "BBB002", "F-200", 0, 1, Dzis.AddMonths(-1), 1, 1, new DateTime(2026, 5, 1), "Spożywcza");
+            Baza.Wykonaj(kasy, 1, 1, 1, 0, "AAA001", "F-100", 1, 1, Dzis.AddYears(-2), 0, 0, Dzien(3, 1), "Apteka");
+            Baza.Wykonaj(kasy, 2, 2, 2, 0, "BBB002", "F-200", 0, 1, Dzis.AddMonths(-1), 1, 1, Dzien(5, 1), "Spożywcza");
             Baza.Wykonaj(kasy, 3, 1, 0, 1, "CCC003", "G-300", 1, 0, null, 0, 0, null, "Gastronomia");
-            Baza.Wykonaj(kasy, 4, 2, 2, 0, "DDD004", "F-400", 1, 1, Dzis.AddMonths(-1), 0, 0, new DateTime(2026, 6, 1), "");
-            Baza.Wykonaj("INSERT INTO sl_przegladow (ID_KASY, DATA_PRZEGLADU, TYP) VALUES (3, '2026-04-10', 1), (4, '2026-02-01', 1)");
+            Baza.Wykonaj(kasy, 4, 2, 2, 0, "DDD004", "F-400", 1, 1, Dzis.AddYears(-3), 0, 0, Dzien(6, 1), "");
+            Baza.Wykonaj("INSERT INTO sl_przegladow (ID_KASY, DATA_PRZEGLADU, TYP) VALUES (3, ?, 1), (4, ?, 1)", Dzien(4, 10), Dzien(2, 1));
             // The types are cached for the whole program; this test's ids must be read anew.
             Db.Odswierz();
         }
@@ -394,9 +400,10 @@ namespace Bingo_New.Tests
                     K<CheckBox>($"checkBoxFiltr{filtr}").Checked = false;
                 }
 
-                // Overdue: active, and no inspection due after today (K3 was never fiscalised).
+                // Overdue: active, and no inspection due after today. K3 (never fiscalised) and K4
+                // (fiscalised long ago) count from their last inspection.
                 K<CheckBox>("checkBoxPrzeterminowanePrzeglady").Checked = true;
-                Assert.Equal("A,C", Szukaj(kasyForm));
+                Assert.Equal("A", Szukaj(kasyForm));
                 K<CheckBox>("checkBoxPrzeterminowanePrzeglady").Checked = false;
 
                 var online = K<ComboBox>("comboBoxFiltrTypOnline");
@@ -422,9 +429,9 @@ namespace Bingo_New.Tests
                 var @do = Okna.Kontrolka<DateTimePicker>(kasyForm, "dateTimePickerFiltrPrzegladDo");
 
                 // Planned: K1 01.03, K2 01.05, K4 01.06; last inspection: K3 10.04, K4 01.02.
-                od.Value = new DateTime(2026, 4, 1, 15, 0, 0);
+                od.Value = Dzien(4, 1).AddHours(15);
                 od.Checked = true;
-                @do.Value = new DateTime(2026, 5, 15);
+                @do.Value = Dzien(5, 15);
                 @do.Checked = true;
                 Assert.Equal("A,B,C,D", Szukaj(kasyForm)); // Brak
                 tryb.SelectedIndex = 1;
@@ -437,11 +444,11 @@ namespace Bingo_New.Tests
                 // An unchecked end is open; only the date of the picker counts.
                 tryb.SelectedIndex = 1;
                 @do.Checked = false;
-                od.Value = new DateTime(2026, 5, 1, 13, 0, 0);
+                od.Value = Dzien(5, 1).AddHours(13);
                 Assert.Equal("B,D", Szukaj(kasyForm));
                 od.Checked = false;
                 @do.Checked = true;
-                @do.Value = new DateTime(2026, 3, 1);
+                @do.Value = Dzien(3, 1);
                 Assert.Equal("A", Szukaj(kasyForm));
             });
         }

@@ -102,8 +102,10 @@ namespace Bingo_New.Model
             get
             {
                 // Max over the nullable Data ignores service actions without a date and returns
-                // null when there is no dated inspection, so the fallback below applies.
-                var przeglady = CzynnosciSerwisowe.Where(w => w.Typ == TypCzynnosciSerwisowej.PRZEGLAD).Max(s => s.Data);
+                // null when there is no dated inspection. The list (KasyGet) loads no actions,
+                // only the latest inspection, OstatniPrzeglad; with neither, the fallback below
+                // applies.
+                var przeglady = CzynnosciSerwisowe.Where(w => w.Typ == TypCzynnosciSerwisowej.PRZEGLAD).Max(s => s.Data) ?? OstatniPrzeglad;
                 // The last recorded inspection takes precedence; the fiscalization date is used
                 // only when there is none and Fiskalizacja is true. With neither, the result stays
                 // null.
