@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -260,37 +259,24 @@ namespace Bingo_New.Tests
             {
                 var kasyForm = OtworzKasy();
                 await Odswiez(kasyForm, 80);
-                var druk = (PrintDocument)typeof(KasyForm).GetField("printDocument1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(kasyForm);
-                int strony = 0;
-                bool koniec = false;
-                // Added after the form's own handler, so it sees whether that one asked for more pages.
-                druk.PrintPage += (s, e) => { strony++; koniec = !e.HasMorePages; };
-
                 // A failing page shows a message box; any such box is recorded and closed.
                 var bledy = new List<string>();
-                bool podglad = false;
-                var czas = System.Diagnostics.Stopwatch.StartNew();
                 var zegar = new Timer { Interval = 50 };
                 zegar.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            bledy.Add(f.Text);
-                            f.DialogResult = DialogResult.OK;
-                        }
-                        else if (f is PrintPreviewDialog && (koniec || czas.Elapsed > TimeSpan.FromSeconds(20)))
-                        {
-                            podglad = koniec;
-                            f.Close();
-                        }
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        bledy.Add(f.Text);
+                        f.DialogResult = DialogResult.OK;
+                    }
                 };
                 zegar.Start();
-                Okna.Kliknij(kasyForm, "buttonDrukuj");
+                int strony = Okna.StronyPodgladu(kasyForm);
+                // Drukuj again shows the pages again.
+                Assert.Equal(strony, Okna.StronyPodgladu(kasyForm));
                 zegar.Dispose();
 
                 Assert.Empty(bledy);
-                Assert.True(podglad);
                 Assert.True(strony >= 3, $"stron: {strony}");
             });
         }

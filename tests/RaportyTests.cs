@@ -11,7 +11,6 @@ using Bingo_New.Wydruki.ZgloszenieKasy;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -347,22 +346,14 @@ namespace Bingo_New.Tests
         }
 
         /// <summary>
-        /// Prints the form's document as its preview does and returns the page count, then checks that
-        /// Drukuj previews that document. (A drawing error stops here: in Mono's preview it hangs.)
+        /// Drukuj twice: returns the pages of the first preview, which the second shows again. (A
+        /// drawing error stops here: in Mono's preview it hangs.)
         /// </summary>
         static int StronyWydruku(Form okno)
         {
-            var dokument = (PrintDocument)okno.GetType().GetField("printDocument1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
-            var sterownik = new PreviewPrintController();
-            dokument.PrintController = sterownik;
-            dokument.Print();
-            Okna.ZDialogiem<PrintPreviewDialog>(() => Okna.Kliknij(okno, "buttonDrukuj"), podglad =>
-            {
-                Assert.Same(dokument, podglad.Document);
-                podglad.Close();
-                return Task.CompletedTask;
-            });
-            return sterownik.GetPreviewPageInfo().Length;
+            int strony = Okna.StronyPodgladu(okno);
+            Assert.Equal(strony, Okna.StronyPodgladu(okno));
+            return strony;
         }
 
         /// <summary>Raises the grid's CellContentClick on the "Zmień US" button of a row, as a click on it does.</summary>

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.Odbc;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -118,6 +119,22 @@ namespace Bingo_New.Tests
         public static void Kliknij(Control okno, string nazwa)
         {
             Kontrolka<Button>(okno, nazwa).PerformClick();
+        }
+
+        /// <summary>
+        /// Clicks the window's Drukuj and returns how many pages its print preview shows once drawn
+        /// (Mono's PrintPreviewControl keeps them in page_infos), then closes the preview.
+        /// </summary>
+        public static int StronyPodgladu(Form okno)
+        {
+            var strony = typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance);
+            Array pokazane = null;
+            ZDialogiem<PrintPreviewDialog>(() => Kliknij(okno, "buttonDrukuj"), async podglad =>
+            {
+                await Czekaj(() => (pokazane = (Array)strony.GetValue(podglad.PrintPreviewControl)) != null);
+                podglad.Close();
+            });
+            return pokazane.Length;
         }
 
         /// <summary>

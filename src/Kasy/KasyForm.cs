@@ -138,6 +138,9 @@ namespace Bingo_New.Kasy
         private void buttonDrukuj_Click(object sender, EventArgs e)
         {
             var print = new PrintPreviewDialog();
+            // Mono's preview keeps the document's controller from an earlier preview and then shows
+            // no page: each preview starts from a plain one.
+            printDocument1.PrintController = new StandardPrintController();
             print.Document = printDocument1;
             print.ShowDialog();
         }

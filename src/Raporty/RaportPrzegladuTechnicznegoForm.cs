@@ -51,7 +51,10 @@ namespace Bingo_New.Raporty
 			{
 				System.Windows.Forms.PrintPreviewDialog frm = new PrintPreviewDialog();
 				// The preview renders through printDocument1_PrintPage. Printing from the preview
-				// calls that handler again with the same data.
+				// calls that handler again with the same data. Mono's preview keeps the document's
+				// controller from an earlier preview and then shows no page: each preview starts
+				// from a plain one.
+				printDocument1.PrintController = new StandardPrintController();
 				frm.Document = printDocument1;
 				frm.ShowDialog();
 			}

@@ -31,7 +31,10 @@ namespace Bingo_New.Raporty
             else
             {
                 // The preview dialog renders printDocument1, and that raises PrintPage, so all of
-                // the drawing happens in printDocument1_PrintPage.
+                // the drawing happens in printDocument1_PrintPage. Mono's preview keeps the
+                // document's controller from an earlier preview and then shows no page: each
+                // preview starts from a plain one.
+                printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
                 System.Windows.Forms.PrintPreviewDialog p = new System.Windows.Forms.PrintPreviewDialog();
                 p.Document = printDocument1;
 
