@@ -170,6 +170,7 @@ namespace Bingo_New.Tests
                         odmowaIProducent.Item1 = t.Visible;
                         odmowaIProducent.Item2 = Blad(t, "textBoxNazwa");
                         Okna.Kontrolka<TextBox>(t, "textBoxNazwa").Text = "Ergo";
+                        Okna.Kontrolka<TextBox>(t, "textBoxIleRaportow").Text = "2000";
                         Okna.ZDialogiem<ProducenciForm>(() => Okna.Kliknij(t, "buttonWybierzProducenta"),
                             p => Wybierz(p, "dataGridViewProducenci", w => (string)((DataRowView)w)["NAZWA"] == "Posnet"));
                         odmowaIProducent.Item3 = Okna.Kontrolka<TextBox>(t, "textBoxProducent").Text;
@@ -177,27 +178,31 @@ namespace Bingo_New.Tests
                         return Task.CompletedTask;
                     });
                     Assert.Equal((true, "Pole wymagane", "Posnet"), odmowaIProducent);
-                    Assert.Equal("Ergo " + idPosnet, Typy());
-                    Assert.Equal("Ergo", ((TypKasyModel)typy.SelectedItem).Nazwa);
+                    Assert.Equal($"Ergo {idPosnet} 2000 0", Typy());
+                    Assert.Equal(("Ergo", false), (((TypKasyModel)typy.SelectedItem).Nazwa, ((TypKasyModel)typy.SelectedItem).CzyOnline));
 
+                    // The number shown with its format ("2,000") saves untouched.
                     Okna.ZDialogiem<TypKasySzczegolyForm>(() => Okna.Kliknij(f, "buttonTypKasy"), t =>
                     {
                         Okna.Kontrolka<TextBox>(t, "textBoxNazwa").Text = "Zmieniona";
+                        Okna.Kontrolka<CheckBox>(t, "checkBoxOnline").Checked = true;
                         t.ValidateChildren(ValidationConstraints.Enabled); // the field is left: the model holds the change
                         Okna.Kliknij(t, "buttonAnuluj");
                         return Task.CompletedTask;
                     });
-                    Assert.Equal("Ergo", ((TypKasyModel)typy.SelectedItem).Nazwa);
+                    Assert.Equal(("Ergo", false), (((TypKasyModel)typy.SelectedItem).Nazwa, ((TypKasyModel)typy.SelectedItem).CzyOnline));
 
+                    // The number shown with its format ("2,000") saves untouched.
                     Okna.ZDialogiem<TypKasySzczegolyForm>(() => Okna.Kliknij(f, "buttonTypKasy"), t =>
                     {
                         Okna.Kontrolka<TextBox>(t, "textBoxNazwa").Text = "Ergo 2";
                         Okna.ZDialogiem<ProducenciForm>(() => Okna.Kliknij(t, "buttonWybierzProducenta"),
                             p => Wybierz(p, "dataGridViewProducenci", w => (string)((DataRowView)w)["NAZWA"] == "Elzab"));
                         Okna.Kliknij(t, "buttonZapisz");
+                        Assert.Equal("", Blad(t, "textBoxIleRaportow"));
                         return Task.CompletedTask;
                     });
-                    Assert.Equal("Ergo 2 " + idElzab, Typy());
+                    Assert.Equal($"Ergo 2 {idElzab} 2000 0", Typy());
                     Okna.Kliknij(f, "buttonAnuluj");
                     return Task.CompletedTask;
                 });
@@ -397,7 +402,7 @@ namespace Bingo_New.Tests
 
         static string Typy()
         {
-            return string.Join(", ", Baza.Tabela("SELECT NAZWA, ID_PRODUCENTA FROM sl_typy_kasy").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            return string.Join(", ", Baza.Tabela("SELECT NAZWA, ID_PRODUCENTA, ILE_RAPORTOW, CZY_ONLINE FROM sl_typy_kasy").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
         }
     }
 }

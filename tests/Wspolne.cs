@@ -152,7 +152,7 @@ namespace Bingo_New.Tests
                     return;
                 zegar.Stop();
                 try { await obsluz(dialog); }
-                catch (Exception ex) { blad = ex; dialog.Close(); }
+                catch (Exception ex) { blad = ex; dialog.DialogResult = DialogResult.Cancel; dialog.Close(); }
             };
             zegar.Start();
             otworz();

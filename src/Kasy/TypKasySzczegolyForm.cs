@@ -75,10 +75,11 @@ namespace Bingo_New.Kasy
         private void buttonAnuluj_Click (object sender, EventArgs e)
         {
             // Esc also runs this, because this button is the form's CancelButton. In read-only
-            // mode it is the only way to close.
-            TypKasy.CancelEdit();
+            // mode it is the only way to close. The edit is cancelled after Close(), which under
+            // Mono writes the bound fields back into the model.
             DialogResult = DialogResult.Cancel;
             Close();
+            TypKasy.CancelEdit();
         }
     }
 }

@@ -1,7 +1,10 @@
 // Stand-in for Helpers.BindingHelper of the outside helper library (not available), written from its
 // caller here (TypKasySzczegolyForm): builds control bindings that report values which do not parse on
 // an ErrorProvider, and marks fields as required.
+using System;
 using System.ComponentModel;
+using System.Globalization;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Helpers
@@ -27,6 +30,15 @@ namespace Helpers
             var binding = new Binding(propertyName, dataSource, dataMember, formattingEnabled, dataSourceUpdateMode, nullValue, formatString);
             // Mono's constructors drop formattingEnabled; without it there is no BindingComplete.
             binding.FormattingEnabled = formattingEnabled;
+            // .NET parses a formatted number back with NumberStyles.Any ("2,000" is 2000); Mono's
+            // type converter refuses the group separator.
+            binding.Parse += (s, e) =>
+            {
+                var parse = e.DesiredType.GetMethod("Parse", new[] { typeof(string), typeof(NumberStyles), typeof(IFormatProvider) });
+                if (formattingEnabled && e.Value is string tekst && parse != null)
+                    try { e.Value = parse.Invoke(null, new object[] { tekst, NumberStyles.Any, binding.FormatInfo }); }
+                    catch (TargetInvocationException) { } // the converter then refuses it as before
+            };
             binding.BindingComplete += (s, e) =>
             {
                 if (e.BindingCompleteContext != BindingCompleteContext.DataSourceUpdate)
