@@ -45,6 +45,8 @@ namespace Bingo_New.Tests
             Okna.Uruchom(async () =>
             {
                 KasyForm kasyForm = OtworzKasy();
+                // Przeglądaj with no register listed opens nothing.
+                Okna.Kliknij(kasyForm, "buttonPrzegladaj");
                 Okna.ZDialogiem<KasaSzczegolyForm>(() => Okna.Kliknij(kasyForm, "buttonDodaj"), f =>
                 {
                     Okna.Kontrolka<TextBox>(f, "textBoxNumerUnikatowy").Text = "ABC12345678";
@@ -112,6 +114,8 @@ namespace Bingo_New.Tests
                     Okna.Kliknij(f, "buttonAnuluj");
                     return Task.CompletedTask;
                 });
+                // The list's messages column shows the texts that the details loaded.
+                Assert.Equal("Klient prosi o telefon", grid.Rows[0].Cells["ColumnWiadomosci"].Value);
             });
         }
 

@@ -40,36 +40,44 @@ namespace Bingo_New.Tests
         public void BladWObsludzeOknaJestPokazanyAProgramDzialaDalej()
         {
             Baza.Wyczysc();
-            // The program's own start (Program.Main), whose message loop runs the test.
-            Okna.Uruchom(async () =>
+            // Kasy reads its grid layout first: with the layouts' table gone, its menu handler fails.
+            Baza.Wykonaj("RENAME TABLE gridy TO gridy_brak");
+            try
             {
-                await Okna.Czekaj(() => Application.OpenForms.OfType<Main>().Any());
-                var main = Application.OpenForms.OfType<Main>().Single();
-                main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Kasy").PerformClick();
-                var kasyForm = Application.OpenForms.OfType<KasyForm>().Single();
-                // Przeglądaj with no row fails in its handler, run by the message loop.
-                KliknijMysza(Okna.Kontrolka<Button>(kasyForm, "buttonPrzegladaj"));
-                Form blad = null;
-                await Okna.Czekaj(() => (blad = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Błąd aplikacji")) != null);
-                blad.Close();
-                await Task.Delay(100); // the box's own message loop ends first
+                // The program's own start (Program.Main), whose message loop runs the test.
+                Okna.Uruchom(async () =>
+                {
+                    await Okna.Czekaj(() => Application.OpenForms.OfType<Main>().Any());
+                    var main = Application.OpenForms.OfType<Main>().Single();
+                    var kasy = main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Kasy").Bounds;
+                    KliknijMysza(main.MainMenuStrip, kasy.X + kasy.Width / 2, kasy.Y + kasy.Height / 2);
+                    Form blad = null;
+                    await Okna.Czekaj(() => (blad = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Błąd aplikacji")) != null);
+                    blad.Close();
+                    await Task.Delay(100); // the box's own message loop ends first
 
-                Assert.True(kasyForm.Visible && main.Visible);
-            }, () => typeof(Main).Assembly.EntryPoint.Invoke(null, null));
+                    Assert.True(main.Visible);
+                }, () => typeof(Main).Assembly.EntryPoint.Invoke(null, null));
+            }
+            finally
+            {
+                Baza.Wykonaj("RENAME TABLE gridy_brak TO gridy");
+            }
         }
 
         /// <summary>
         /// A mouse click posted to the control as X delivers one (Mono's XplatUI.PostMessage), so
         /// its handler runs inside the message loop's own exception handling.
         /// </summary>
-        static void KliknijMysza(Control kontrolka)
+        static void KliknijMysza(Control kontrolka, int x, int y)
         {
             var winforms = typeof(Control).Assembly;
             var msg = winforms.GetType("System.Windows.Forms.Msg");
             var post = winforms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
                 null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
-            post.Invoke(null, new[] { kontrolka.Handle, Enum.ToObject(msg, 0x201), (IntPtr)1, (IntPtr)(5 << 16 | 5) }); // WM_LBUTTONDOWN
-            post.Invoke(null, new[] { kontrolka.Handle, Enum.ToObject(msg, 0x202), IntPtr.Zero, (IntPtr)(5 << 16 | 5) }); // WM_LBUTTONUP
+            post.Invoke(null, new[] { kontrolka.Handle, Enum.ToObject(msg, 0x200), IntPtr.Zero, (IntPtr)(y << 16 | x) }); // WM_MOUSEMOVE
+            post.Invoke(null, new[] { kontrolka.Handle, Enum.ToObject(msg, 0x201), (IntPtr)1, (IntPtr)(y << 16 | x) }); // WM_LBUTTONDOWN
+            post.Invoke(null, new[] { kontrolka.Handle, Enum.ToObject(msg, 0x202), IntPtr.Zero, (IntPtr)(y << 16 | x) }); // WM_LBUTTONUP
         }
     }
 }

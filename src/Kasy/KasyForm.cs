@@ -59,9 +59,12 @@ namespace Bingo_New.Kasy
         {
             // The detail form opens with its second argument true, while Dodaj and Edytuj pass
             // false.
-            var kasaModel = customDataGridViewKasy.SelectedRows[0].DataBoundItem as KasaModel;
-            var kasa = new KasaSzczegolyForm(kasaModel, true);
-            kasa.ShowDialog();
+            if (customDataGridViewKasy.SelectedRows.Count > 0)
+            {
+                var kasaModel = customDataGridViewKasy.SelectedRows[0].DataBoundItem as KasaModel;
+                var kasa = new KasaSzczegolyForm(kasaModel, true);
+                kasa.ShowDialog();
+            }
         }
 
         private void buttonDodaj_Click(object sender, EventArgs e)
@@ -527,8 +530,9 @@ namespace Bingo_New.Kasy
                                     _RowCount++;
                                     value = _RowCount.ToString() + "/" + value;
                                 }
-                                var font = new Font(Cel.InheritedStyle.Font.FontFamily, 6);
-                                e.Graphics.DrawString(value, font, new SolidBrush(Cel.InheritedStyle.ForeColor),
+                                using var font = new Font(Cel.InheritedStyle.Font.FontFamily, 6);
+                                using var pedzel = new SolidBrush(Cel.InheritedStyle.ForeColor);
+                                e.Graphics.DrawString(value, font, pedzel,
                                             new RectangleF((int)arrColumnLefts[iCount], (float)iTopMargin,
                                             (int)arrColumnWidths[iCount], (float)iCellHeight), strFormat);
                             }

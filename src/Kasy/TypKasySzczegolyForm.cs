@@ -43,7 +43,7 @@ namespace Bingo_New.Kasy
 
         private void buttonWybierzProducenta_Click(object sender, EventArgs e)
         {
-            ProducenciForm producenciForm = new ProducenciForm(true);
+            using ProducenciForm producenciForm = new ProducenciForm(true);
             if (producenciForm.ShowDialog() == DialogResult.OK)
             {
                 TypKasy.Producent = Model.DbModel.Db.Producent(producenciForm.Producent.ID);

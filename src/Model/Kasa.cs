@@ -158,10 +158,10 @@ namespace Bingo_New.Model
         public string PrzegladOstatniFisk => String.Format("{0}\n{1:yyyy-MM-dd}", OstatniPrzeglad?.ToString("yyyy-MM-dd") ?? "BRAK", DataFiskalizacji);
         public string PrzegladOpis => Opis;
         /// <summary>
-        /// Takes the last three messages in list order; Math.Max keeps the skip count at zero when
-        /// there are fewer than three.
+        /// The texts of the last three messages in list order; Math.Max keeps the skip count at zero
+        /// when there are fewer than three.
         /// </summary>
-        public string PrzegladWiadomosci => String.Join("\n", Wiadomosci.Skip(Math.Max(0, Wiadomosci.Count() - 3)));
+        public string PrzegladWiadomosci => String.Join("\n", Wiadomosci.Skip(Math.Max(0, Wiadomosci.Count() - 3)).Select(w => w.Wiadomosc));
         public List<CzynnoscSerwisowaModel> CzynnosciSerwisowe { get; } = new List<CzynnoscSerwisowaModel>();
         public List<KasaWiadomosciModel> Wiadomosci { get; } = new List<KasaWiadomosciModel>();
         [JsonIgnore]
@@ -270,10 +270,9 @@ namespace Bingo_New.Model
         public DateTime DataWydania { get; set; }
         public DateTime TerminWaznosci { get; set; }
         /// <summary>
-        /// True only once the permit expired more than a month ago; a permit expiring within the
-        /// next month is not flagged.
+        /// True when the permit expires within the next month or has already expired.
         /// </summary>
-        public Boolean Uplywa { get => TerminWaznosci < DateTime.Now.AddMonths(-1); }
+        public Boolean Uplywa { get => TerminWaznosci < DateTime.Now.AddMonths(1); }
 
     }
 
