@@ -190,10 +190,10 @@ CREATE TABLE sl_typy_kasy (
     AKTYWNY TINYINT(1) NOT NULL DEFAULT 1
 ) DEFAULT CHARSET = utf8mb4;
 
--- No KOD column: Kontrahenci_Lista filters on a bare KOD while joining this table, so kontrahenci.kod must be the
--- only KOD (Posnet_PobierzMiejscaInstalacji's US_KOD subquery then reads kontrahenci.kod).
+-- KOD: the office's code, which Posnet_PobierzMiejscaInstalacji reads as US_KOD.
 CREATE TABLE sl_urz_skarbowych (
     ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    KOD VARCHAR(255) NOT NULL DEFAULT '',
     NAZWA VARCHAR(255) NOT NULL DEFAULT '',
     ADRES VARCHAR(255) NOT NULL DEFAULT '',
     NR_DOMU VARCHAR(255) NOT NULL DEFAULT '',

@@ -141,6 +141,9 @@ namespace Bingo_New.Tests
             Assert.Equal(2, db.Kontrahenci_Lista("", "", "", "").Rows.Count);
             Assert.Equal("US Łódź-Widzew", db.Kontrahenci_Lista("", "Ala", "", "").Rows.Cast<DataRow>().Single()["NAZWA_URZEDU"]);
             Assert.Equal("Kiosk", db.Kontrahenci_Lista("106", "", "", "").Rows.Cast<DataRow>().Single()["kto"]);
+            // City and NIP are the customer's, though its tax office has them too.
+            Assert.Equal("Sklep", db.Kontrahenci_Lista("", "", "Łódź", "725000").Rows.Cast<DataRow>().Single()["kto"]);
+            Assert.Equal(5, db.KontrahenciGet("", "", "Łódź", "725-000").Single().Id);
 
             db.UsunUrzadSkarbowy(idUrzedu);
             Assert.Equal("US Kraków", Baza.Wartosc("SELECT GROUP_CONCAT(NAZWA) FROM sl_urz_skarbowych"));
@@ -265,7 +268,11 @@ namespace Bingo_New.Tests
             Baza.Wykonaj(kasa, posnet, "niefiskalna", 0, new DateTime(2025, 2, 10), idAdresu);
             Baza.Wykonaj(kasa, inny, "inny producent", 1, new DateTime(2025, 2, 10), idAdresu);
 
+            Baza.Wykonaj("INSERT INTO sl_urz_skarbowych (ID, NAZWA, KOD) VALUES (1, 'US Łódź-Widzew', '1008')");
+            Baza.Wykonaj("INSERT INTO kontrahenci_skarbowka VALUES (5, 1)");
+
             MiejscaInstalacjiModel miejsce = Assert.Single(db.Posnet_PobierzMiejscaInstalacji(new DateTime(2025, 2, 1), new DateTime(2025, 2, 28), 1));
+            Assert.Equal("1008", miejsce.KodUrzeduSkarbowego);
             Assert.Equal(("P1", "ABC", "E/1", new DateTime(2025, 2, 10)), (miejsce.NumerFabryczny, miejsce.NumerUnikatowy, miejsce.NumerEwidencyjny, miejsce.DataFiskalizacji.Value));
             Assert.Equal(("Sklep Ala sc", "725-000-11-22", "90-001", "Łódź", "Piotrkowska 1", "42 1", "a@b.pl"), (miejsce.NazwaPelna, miejsce.Nip, miejsce.KodPocztowy, miejsce.Miejscowosc, miejsce.Ulica, miejsce.Telefon, miejsce.Email));
             Assert.Equal((1, "Pawilon", "91-002", "Zgierska", "5"), (miejsce.Lokalizacja, miejsce.NazwaLokalizacji, miejsce.KodPocztowyLokalizacji, miejsce.UlicaLokalizacji, miejsce.NumerDomuLokalizacji));
@@ -288,16 +295,20 @@ namespace Bingo_New.Tests
             Baza.Wykonaj(odczyt, dwa, new DateTime(2025, 4, 11), "1000");
             Baza.Wykonaj(odczyt, dwa, new DateTime(2025, 6, 1), "");
             Baza.Wykonaj(odczyt, nieaktywna, new DateTime(2024, 12, 31), "730");
+            int bezFiskalizacji = Baza.Wykonaj("INSERT INTO sl_kasy (ID_KONTRAHENTA, ID_TYP_KASY, NRFABR, AKTYWNA) VALUES (5, ?, 'bez fiskalizacji', 1)", idTypu);
+            Baza.Wykonaj(odczyt, bezFiskalizacji, new DateTime(2024, 12, 31), "730");
 
             var szacunki = db.PobierzKoniecModulow(DateTime.Today, DateTime.Today).Rows.Cast<DataRow>()
                 .ToDictionary(r => (string)r["NRFABR"], r => ((DateTime)r["SZACOWANA_DATA"], (double)r["ILE_NA_DZIEN"], (double)r["SZACOWANA_ILOSC"]));
             // Bez odczytu: fiskalizacja + 5 lat. Jeden: 730 raportów w 365 dni od fiskalizacji, zostaje 1100,
             // więc 550 dni. Dwa ostatnie z numerem: 200 raportów w 100 dni, zostaje 830 od 1000, więc 415 dni.
-            Assert.Equal(3, szacunki.Count);
+            Assert.Equal(4, szacunki.Count);
             // Szacowana ilość na dziś: ostatni odczyt i przebieg od niego.
             Assert.Equal((new DateTime(2029, 1, 1), 1.0, 0.0), szacunki["bez odczytów"]);
             Assert.Equal((new DateTime(2026, 7, 4), 2.0, 730 + 2 * (DateTime.Today - new DateTime(2024, 12, 31)).TotalDays), szacunki["jeden odczyt"]);
             Assert.Equal((new DateTime(2026, 5, 31), 2.0, 1000 + 2 * (DateTime.Today - new DateTime(2025, 4, 11)).TotalDays), szacunki["dwa odczyty"]);
+            // Without a fiscalization date no rate is counted: today, as with no reading.
+            Assert.Equal((DateTime.Today, 0.0, 0.0), szacunki["bez fiskalizacji"]);
         }
 
         [Fact]

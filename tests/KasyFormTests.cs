@@ -479,6 +479,7 @@ namespace Bingo_New.Tests
                 var grid2 = Pokazany(2);
                 await Przeciagnij(grid2, "B", "A");
                 grid2.Columns["B"].Width = 120;
+                grid2.Columns["C"].HeaderText = "";
                 MenuUkladu(grid2, "Zapisz układ kolumn");
                 Assert.Equal("B120,A100,C100", Zapisane(2));
                 Assert.Equal("B120,A100,C100", Zapisane(0));

@@ -166,8 +166,7 @@ namespace Bingo_New.BazaDanych
                     while (r.Read())
                     {
                         // TYP2 must hold the exact name of a TypCzynnosciSerwisowej member, or
-                        // Enum.Parse throws and the load stops. A NULL ID_SERWISANTA makes
-                        // Convert.ToInt32 return 0.
+                        // Enum.Parse throws and the load stops. A NULL ID_SERWISANTA gives 0.
                         CzynnoscSerwisowaModel czynnosc = new CzynnoscSerwisowaModel
                         {
                             Id = Convert.ToInt32(r["ID"]),
@@ -179,7 +178,7 @@ namespace Bingo_New.BazaDanych
                             Typ = (TypCzynnosciSerwisowej)Enum.Parse(typeof(TypCzynnosciSerwisowej), Convert.ToString(r["TYP2"])),
                             Serwisant = new SerwisantDO()
                             {
-                                ID = Convert.ToInt32(r["ID_SERWISANTA"]),
+                                ID = r.IsDBNull(r.GetOrdinal("ID_SERWISANTA")) ? 0 : Convert.ToInt32(r["ID_SERWISANTA"]),
                                 IMIE = Convert.ToString(r["IMIE"]),
                                 NAZWISKO = Convert.ToString(r["NAZWISKO"])
                             }
@@ -621,7 +620,7 @@ namespace Bingo_New.BazaDanych
                 }
                 if (Miasto != "")
                 {
-                    where = where + " AND MIASTO LIKE CONCAT('%', ?, '%')";
+                    where = where + " AND k.MIASTO LIKE CONCAT('%', ?, '%')";
                     cmd.Parameters.AddWithValue("@MIASTO", Miasto ?? "");
                 }
                 if (Nip != "")
@@ -629,7 +628,7 @@ namespace Bingo_New.BazaDanych
                     // Dashes are removed from both sides, so "123-456" and "123456" match each
                     // other.
                     Nip = Nip.Replace("-", "");
-                    where = where + " AND REPLACE (nip, '-', '') LIKE CONCAT('%', ?, '%')";
+                    where = where + " AND REPLACE (k.nip, '-', '') LIKE CONCAT('%', ?, '%')";
                     cmd.Parameters.AddWithValue("@NIP", Nip);
                 }
                 // GROUP BY is not used here, so a customer linked to several tax offices appears
@@ -956,7 +955,7 @@ namespace Bingo_New.BazaDanych
         /// <summary>
         /// Collects activities for the manufacturer's report in three passes: service records,
         /// fiscalizations and liquidations in the date range, for active registers only. Any
-        /// failure ends the collection and returns what was gathered so far.
+        /// failure is shown, ends the collection and returns what was gathered so far.
         /// </summary>
         public List<InterwencjeModel> Posnet_InterwencjeGet(DateTime dataOd, DateTime dataDo, int idProducenta)
         {
@@ -1022,6 +1021,7 @@ WHERE DATA_LIKWIDACJI >= ? AND DATA_LIKWIDACJI <= ? AND ID_PRODUCENTA = ? AND k.
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
 
                 return lst;
@@ -1030,7 +1030,7 @@ WHERE DATA_LIKWIDACJI >= ? AND DATA_LIKWIDACJI <= ? AND ID_PRODUCENTA = ? AND k.
 
         /// <summary>
         /// Lists fiscalized registers of one manufacturer with customer and install-location
-        /// columns for the report. Any exception returns the rows read so far.
+        /// columns for the report. Any exception is shown and returns the rows read so far.
         /// </summary>
         public List<MiejscaInstalacjiModel> Posnet_PobierzMiejscaInstalacji(DateTime dataOd, DateTime dataDo, int idProducenta)
         {
@@ -1091,6 +1091,7 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
 
@@ -1671,18 +1672,18 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                     }
                     if (Kod != "")
                     {
-                        warunki = warunki + (warunki == "" ? "KOD = ?" : " AND KOD = ?");
+                        warunki = warunki + (warunki == "" ? "k.KOD = ?" : " AND k.KOD = ?");
                         cmd.Parameters.AddWithValue("@KOD", Kod ?? "");
                     }
                     if (Miasto != "")
                     {
-                        warunki = warunki + (warunki == "" ? "MIASTO LIKE CONCAT('%', ?, '%')" : " AND MIASTO LIKE CONCAT('%', ?, '%')");
+                        warunki = warunki + (warunki == "" ? "k.MIASTO LIKE CONCAT('%', ?, '%')" : " AND k.MIASTO LIKE CONCAT('%', ?, '%')");
                         cmd.Parameters.AddWithValue("@MIASTO", Miasto ?? "");
                     }
                     if (Nip != "")
                     {
                         Nip = Nip.Replace("-", "");
-                        warunki = warunki + (warunki == "" ? "REPLACE (nip, '-', '') LIKE CONCAT('%', ?, '%')" : " AND REPLACE (nip, '-', '') LIKE CONCAT('%', ?, '%')");
+                        warunki = warunki + (warunki == "" ? "REPLACE (k.nip, '-', '') LIKE CONCAT('%', ?, '%')" : " AND REPLACE (k.nip, '-', '') LIKE CONCAT('%', ?, '%')");
                         cmd.Parameters.AddWithValue("@NIP", Nip);
                     }
                     cmd.CommandText =
@@ -2293,16 +2294,17 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
 
                     foreach (DataRow row in dt.Rows)
                     {
-                        // A missing fiscalization date is replaced by DateTime.MinValue before the
-                        // checks, so the later DBNull checks on this column never match.
-                        if (row["DATA_FISKALIZACJI"] == DBNull.Value)
+                        // A missing fiscalization date is noted, then replaced by DateTime.MinValue;
+                        // the checks below ask the note, and no rate is counted from that date.
+                        bool bezFiskalizacji = row["DATA_FISKALIZACJI"] == DBNull.Value;
+                        if (bezFiskalizacji)
                             row["DATA_FISKALIZACJI"] = DateTime.MinValue;
 
                         // Column order matters for the cases below. With no usable latest count,
                         // the estimate is fiscalization plus 5 years at a rate of 1 per day.
                         if (row["DATA_PRZEGLADU"] == DBNull.Value || Convert.ToDouble(row["ILOSC"]) == 0)
                         {
-                            if (row["DATA_FISKALIZACJI"] == DBNull.Value)
+                            if (bezFiskalizacji)
                                 row["SZACOWANA_DATA"] = DateTime.Now.Date;
                             else
                                 row["SZACOWANA_DATA"] = Convert.ToDateTime(row["DATA_FISKALIZACJI"]).AddYears(5);
@@ -2321,9 +2323,9 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                             double roznicaDni = (dat1 - dat2).TotalDays;
                             double ile = Convert.ToDouble(row["ILOSC"]);
 
-                            if (ile == 0)
+                            if (ile == 0 || bezFiskalizacji)
                             {
-                                if (row["DATA_FISKALIZACJI"] == DBNull.Value)
+                                if (bezFiskalizacji)
                                     row["SZACOWANA_DATA"] = DateTime.Now.Date;
                                 else
                                     row["SZACOWANA_DATA"] = Convert.ToDateTime(row["DATA_FISKALIZACJI"]).AddYears(5);
@@ -2354,7 +2356,7 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
 
                             if (ile == 0)
                             {
-                                if (row["DATA_FISKALIZACJI"] == DBNull.Value)
+                                if (bezFiskalizacji)
                                     row["SZACOWANA_DATA"] = DateTime.Now.Date;
                                 else
                                     row["SZACOWANA_DATA"] = Convert.ToDateTime(row["DATA_FISKALIZACJI"]).AddYears(5);
@@ -2597,7 +2599,7 @@ WHERE a.NAZWA LIKE CONCAT('%', ?, '%') AND a.MIEJSCOWOSC LIKE CONCAT('%', ?, '%'
             using (OdbcCommand cmd = CreateCmd(conn))
             {
                 // The parameters follow the UPDATE's 16 placeholders. The EXISTS query and the
-                // INSERT use only a leading subset of them, the first 3 and the first 12, and
+                // INSERT use only a leading subset of them, the first 3 and the first 13, and
                 // Wykonaj binds only those. The
                 // repeated @nrprac1 name is added a second time, so setting it by name below would
                 // only reach the first one. Both are set to nrprac here and never change.
@@ -2628,9 +2630,9 @@ WHERE a.NAZWA LIKE CONCAT('%', ?, '%') AND a.MIEJSCOWOSC LIKE CONCAT('%', ?, '%'
 
                     cmd.Parameters["@gfield1"].Value = item.Name;
                     cmd.Parameters["@kolejnosc"].Value = item.DisplayIndex;
-                    // Only the first line of a multi-line header is stored. An empty or blank
-                    // header leaves an empty array, and indexing it throws.
-                    cmd.Parameters["@gheader"].Value = item.Header.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries)[0];
+                    // Only the first line of a multi-line header is stored; an empty header is stored
+                    // empty.
+                    cmd.Parameters["@gheader"].Value = item.Header.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault() ?? "";
                     cmd.Parameters["@gsource"].Value = item.DataMember;
                     cmd.Parameters["@gwidth"].Value = item.Width;
                     cmd.Parameters["@gfkolor"].Value = item.ForeColor;
@@ -2645,7 +2647,7 @@ WHERE a.NAZWA LIKE CONCAT('%', ?, '%') AND a.MIEJSCOWOSC LIKE CONCAT('%', ?, '%'
                     if (Convert.ToInt64(Wykonaj(cmd, c => c.ExecuteScalar())) > 0)
                         cmd.CommandText = "UPDATE gridy SET ggrid = ?, gfield = ?, nr_prac = ?, kolejnosc = ?, gheader = ?, gsource = ?, gwidth = ?, gfkolor = ?, gbkolor = ?, gaktywny = ?, gtyp = ?, greadonly = ?, gformat = ? WHERE ggrid = ? AND gfield = ? AND nr_prac = ?";
                     else
-                        cmd.CommandText = "INSERT INTO gridy(ggrid, gfield, nr_prac, kolejnosc, gheader, gsource, gwidth, gfkolor, gbkolor, gaktywny, gtyp, greadonly, gform, gformat) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, '', '')";
+                        cmd.CommandText = "INSERT INTO gridy(ggrid, gfield, nr_prac, kolejnosc, gheader, gsource, gwidth, gfkolor, gbkolor, gaktywny, gtyp, greadonly, gform, gformat) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, '', ?)";
                     Wykonaj(cmd, c => c.ExecuteNonQuery());
 
                     // Na wszelki wypadek ustawienie domyślnych ustawień w której nr prac = 0
@@ -2654,7 +2656,7 @@ WHERE a.NAZWA LIKE CONCAT('%', ?, '%') AND a.MIEJSCOWOSC LIKE CONCAT('%', ?, '%'
                     {
                         // Multiplying by 0 reuses the bound nrprac parameter to write 0, so the
                         // first user who saves a column also creates the default for it.
-                        cmd.CommandText = "INSERT INTO gridy(ggrid, gfield, nr_prac, kolejnosc, gheader, gsource, gwidth, gfkolor, gbkolor, gaktywny, gtyp, greadonly, gform, gformat) VALUES (?, ?, ? * 0, ?, ?, ?, ?, ?, ?, ?, ?, ?, '', '')";
+                        cmd.CommandText = "INSERT INTO gridy(ggrid, gfield, nr_prac, kolejnosc, gheader, gsource, gwidth, gfkolor, gbkolor, gaktywny, gtyp, greadonly, gform, gformat) VALUES (?, ?, ? * 0, ?, ?, ?, ?, ?, ?, ?, ?, ?, '', ?)";
                         Wykonaj(cmd, c => c.ExecuteNonQuery());
                     }
                 }

@@ -28,8 +28,7 @@ namespace Bingo_New.Kontrahenci
             try
             {
                 // KontrahenciGet opens its own connection and gives the full name (KTO, KTO1, KTO2).
-                // Its city and NIP conditions name columns that the joined tax office has too, which
-                // the server rejects as ambiguous, so only code and name are filtered.
+                // The picker filters on code and name.
                 dataGridViewKontrahenci.DataSource = Main.BazaDanych.KontrahenciGet(textBoxFiltrKod.Text,
                     textBoxFiltrNazwa.Text, "", "");
             }
