@@ -75,6 +75,11 @@ namespace Bingo_New.Tests
                 Assert.Equal("Nr unik: ABC00000001, nr fabr: F-1", Okna.Kontrolka<TextBox>(raport, "textBoxKasa").Text);
                 // The page draws the customer, the register and every inspection row it loaded.
                 Assert.Equal(1, StronyWydruku(raport));
+
+                // A register that was never fiscalised is printed too.
+                Baza.Wykonaj("INSERT INTO sl_kasy (ID, ID_KONTRAHENTA, ID_TYP_KASY, NRUNIK, AKTYWNA) VALUES (6, 2, 1, 'ABC00000006', 1)");
+                WybierzKase(() => Okna.Kliknij(raport, "buttonWybierzKase"), "ABC00000006");
+                Assert.Equal(1, StronyWydruku(raport));
                 return Task.CompletedTask;
             });
         }
@@ -98,6 +103,14 @@ namespace Bingo_New.Tests
                 Assert.Equal(new[] { "Elzab S.A.", "Novitus" }, Komorki(Okna.Kontrolka<DataGridView>(zgloszenie, "dataGridViewProducenci"), "NazwaProducenta"));
                 Assert.Equal(new[] { "Kowalski", "Zieliński" }, Komorki(Okna.Kontrolka<DataGridView>(zgloszenie, "dataGridViewSerwisanci"), "Nazwisko"));
                 Assert.Equal(1, StronyWydruku(zgloszenie));
+
+                // Rows that do not fit above the footer go on a second page.
+                for (int i = 3; i <= 7; i++)
+                {
+                    Okna.Kontrolka<DataGridView>(zgloszenie, "dataGridViewProducenci").Rows.Add("Producent " + i);
+                    Okna.Kontrolka<DataGridView>(zgloszenie, "dataGridViewSerwisanci").Rows.Add("S-00" + i, "Jan", "Nowak");
+                }
+                Assert.Equal(2, StronyWydruku(zgloszenie));
                 return Task.CompletedTask;
             });
         }

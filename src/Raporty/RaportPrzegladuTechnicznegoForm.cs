@@ -76,8 +76,8 @@ namespace Bingo_New.Raporty
 			//nagłówek
 			e.Graphics.DrawString("RAPORT PRZEGLĄDU TECHNICZNEGO KASY FISKALNEJ", new Font(Font.FontFamily, 16, FontStyle.Bold | FontStyle.Underline),
 				Brushes.Black,
-				((e.MarginBounds.Left / 2 + (e.MarginBounds.Width / 2)))
-					- (e.Graphics.MeasureString("RAPORT PRZEGLĄDU TECHNICZNEGO KASY FISKALNEJ", new Font(Font.FontFamily, 16, FontStyle.Bold | FontStyle.Underline), e.MarginBounds.Width).Width / 2),
+				((e.MarginBounds.Left + (e.MarginBounds.Width / 2)))
+					- (e.Graphics.MeasureString("RAPORT PRZEGLĄDU TECHNICZNEGO KASY FISKALNEJ", new Font(Font.FontFamily, 16, FontStyle.Bold | FontStyle.Underline)).Width / 2),
 					+e.MarginBounds.Top
 				);
 			//dane podstawowe firma, kto
@@ -110,7 +110,7 @@ namespace Bingo_New.Raporty
 			e.Graphics.DrawRectangle(Pens.Black, (int)e.MarginBounds.Left, (int)(e.MarginBounds.Top + 170), (int)e.MarginBounds.Width / 3, 30);
 			e.Graphics.DrawString("Data fiskalizacji", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 30, e.MarginBounds.Top + 175);
 			e.Graphics.DrawRectangle(Pens.Black, (int)(e.MarginBounds.Left + e.MarginBounds.Width / 3), (int)(e.MarginBounds.Top + 170), (int)e.MarginBounds.Width / 3, 30);
-			e.Graphics.DrawString(_KasaDO.DATA_FISKALIZACJI.Value.ToString("yyyy-MM-dd"), new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + e.MarginBounds.Width / 3 + 30, e.MarginBounds.Top + 175);
+			e.Graphics.DrawString(_KasaDO.DATA_FISKALIZACJI?.ToString("yyyy-MM-dd"), new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + e.MarginBounds.Width / 3 + 30, e.MarginBounds.Top + 175);
 			//Nazwa kasy
 			e.Graphics.DrawRectangle(Pens.Black, (int)e.MarginBounds.Left, (int)(e.MarginBounds.Top + 200), (int)e.MarginBounds.Width / 3, 30);
 			e.Graphics.DrawString("Kasa (typ)", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 30, e.MarginBounds.Top + 205);

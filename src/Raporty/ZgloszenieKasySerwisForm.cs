@@ -76,6 +76,7 @@ namespace Bingo_New.Raporty
             _ZgloszenieKasyPodatnik.UrzadSkarbowy = _ZgloszenieKasySerwis.UrzadSkarbowy;
             dataGridViewKasy.AutoGenerateColumns = false;
             dataGridViewKasy.DataSource = _ZgloszenieKasySerwis.Miejsca;
+            dataGridViewProducenci.AutoGenerateColumns = false;
             dataGridViewProducenci.DataSource = _ZgloszenieKasySerwis.Producenci;
             // The displayed office text is rebuilt from the stored fields because the form holds
             // no other copy of the office.
@@ -94,6 +95,7 @@ namespace Bingo_New.Raporty
             _ZgloszenieKasySerwis.UrzadSkarbowy = _ZgloszenieKasyPodatnik.UrzadSkarbowy;
             dataGridViewKasy.AutoGenerateColumns = false;
             dataGridViewKasy.DataSource = _ZgloszenieKasySerwis.Miejsca;
+            dataGridViewProducenci.AutoGenerateColumns = false;
             dataGridViewProducenci.DataSource = _ZgloszenieKasySerwis.Producenci;
             textBoxUrzad.Text = _ZgloszenieKasySerwis.UrzadSkarbowy.Naczelnik + " - " + _ZgloszenieKasySerwis.UrzadSkarbowy.KodPocztowy + " " +
                 _ZgloszenieKasySerwis.UrzadSkarbowy.Miejscowosc + " ul." + _ZgloszenieKasySerwis.UrzadSkarbowy.Ulica + " " + _ZgloszenieKasySerwis.UrzadSkarbowy.NrDomu;

@@ -9,6 +9,9 @@ namespace Bingo_New.Raporty
     {
         string _UrzadSkarbowyNazwa;
         string _UrzadSkarbowyAdres;
+        // The manufacturers and technicians already printed on earlier pages of this print.
+        int _Producentow;
+        int _Serwisantow;
 
         public ZgloszenieSerwisuForm()
         {
@@ -35,7 +38,7 @@ namespace Bingo_New.Raporty
                 // document's controller from an earlier preview and then shows no page: each
                 // preview starts from a plain one.
                 printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
-                System.Windows.Forms.PrintPreviewDialog p = new System.Windows.Forms.PrintPreviewDialog();
+                using System.Windows.Forms.PrintPreviewDialog p = new System.Windows.Forms.PrintPreviewDialog();
                 p.Document = printDocument1;
 
                 p.ShowDialog();
@@ -51,7 +54,7 @@ namespace Bingo_New.Raporty
         {
             // The selector is opened with true and an empty string. The office fields are read
             // only when the dialog returns OK, so a cancel keeps the previous choice.
-            UrzedySkarbowe.UrzedySkarboweForm UrzedySkarboweForm = new UrzedySkarbowe.UrzedySkarboweForm(true, "");
+            using UrzedySkarbowe.UrzedySkarboweForm UrzedySkarboweForm = new UrzedySkarbowe.UrzedySkarboweForm(true, "");
 
             if (UrzedySkarboweForm.ShowDialog() == DialogResult.OK)
             {
@@ -65,7 +68,7 @@ namespace Bingo_New.Raporty
 
         private void buttonProducentDodaj_Click(object sender, EventArgs e)
         {
-            Producenci.ProducenciForm f = new Producenci.ProducenciForm(true);
+            using Producenci.ProducenciForm f = new Producenci.ProducenciForm(true);
 
             if (f.ShowDialog() == DialogResult.OK)
             {
@@ -84,7 +87,7 @@ namespace Bingo_New.Raporty
 
         private void buttonSerwisantDodaj_Click(object sender, EventArgs e)
         {
-            Serwisanci.SerwisanciForm f = new Serwisanci.SerwisanciForm(true);
+            using Serwisanci.SerwisanciForm f = new Serwisanci.SerwisanciForm(true);
             
             if (f.ShowDialog() == DialogResult.OK)
             {
@@ -112,7 +115,7 @@ namespace Bingo_New.Raporty
             // If no office has been chosen, both fields are null and concatenate as empty strings.
             // The print button blocks this case by checking the name only.
             string urzadOpis = "Urząd Skarbowy\n" + _UrzadSkarbowyNazwa + "\n" + _UrzadSkarbowyAdres;
-            StringFormat urzadFormat = new StringFormat();
+            using StringFormat urzadFormat = new StringFormat();
             urzadFormat.Alignment = StringAlignment.Center;
             urzadFormat.LineAlignment = StringAlignment.Center;
             e.Graphics.DrawString(urzadOpis, new Font(Font.FontFamily, 12),
@@ -150,7 +153,7 @@ namespace Bingo_New.Raporty
             e.Graphics.DrawString("tel. (00)000-00-00 fax. (00)000-00-01", new Font(Font.FontFamily, 16), Brushes.Black, e.MarginBounds.Left + e.MarginBounds.Width / 3 + 30, e.MarginBounds.Top + 270);
 
             //////////// Wiersze /////////
-            Pen pen = new Pen(Brushes.Black, 2);
+            using Pen pen = new Pen(Brushes.Black, 2);
             e.Graphics.DrawRectangle(pen, e.MarginBounds.Left, e.MarginBounds.Top + 300, 50, 50);
             e.Graphics.DrawString("L.p.", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 5, e.MarginBounds.Top + 315);
 
@@ -162,12 +165,22 @@ namespace Bingo_New.Raporty
 
             // Row k of the manufacturer table is drawn at Top + 300 + k*50, with k starting at 1
             // because slot 0 holds the header. With 3 manufacturers the rows sit at Top+350, +400,
-            // +450 and i ends at 4, so the next section begins right below them.
+            // +450 and i ends at 4, so the next section begins right below them. Slots 1 to
+            // wierszy end above the footer (a page takes a header and a row however small it is);
+            // the rows that do not fit go on the next page.
             int i = 1;
+            int wierszy = Math.Max(2, (e.MarginBounds.Height - 450) / 50);
             foreach (DataGridViewRow row in dataGridViewProducenci.Rows)
             {
+                if (row.Index < _Producentow)
+                    continue;
+                if (i > wierszy)
+                {
+                    e.HasMorePages = true;
+                    break;
+                }
                 e.Graphics.DrawRectangle(Pens.Black, e.MarginBounds.Left, e.MarginBounds.Top + 300 + i * 50, 50, 50);
-                e.Graphics.DrawString(i.ToString(), new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 5, e.MarginBounds.Top + 315 + i * 50);
+                e.Graphics.DrawString((row.Index + 1).ToString(), new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 5, e.MarginBounds.Top + 315 + i * 50);
 
                 e.Graphics.DrawRectangle(Pens.Black, e.MarginBounds.Left + 50, e.MarginBounds.Top + 300 + i * 50, 350, 50);
                 // The cell is looked up by the column Name "NazwaProducenta" set in the designer.
@@ -177,37 +190,50 @@ namespace Bingo_New.Raporty
 
                 e.Graphics.DrawRectangle(Pens.Black, e.MarginBounds.Left + 400, e.MarginBounds.Top + 300 + i * 50, e.MarginBounds.Width - 400, 50);
                 i++;
+                _Producentow++;
             }
 
             // The technician header takes the slot left in i by the first loop. With 3
             // manufacturers that is Top+500, and it is drawn with no gap after the last
-            // manufacturer row.
-            e.Graphics.DrawRectangle(pen, e.MarginBounds.Left, e.MarginBounds.Top + 300 + i * 50, 50, 50);
-            e.Graphics.DrawString("L.p.", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 5, e.MarginBounds.Top + 315 + i * 50);
+            // manufacturer row. The technicians start on a page only where the header and a row
+            // fit below the manufacturers.
+            if (i >= wierszy)
+                e.HasMorePages = true;
+            if (!e.HasMorePages)
+            {
+                e.Graphics.DrawRectangle(pen, e.MarginBounds.Left, e.MarginBounds.Top + 300 + i * 50, 50, 50);
+                e.Graphics.DrawString("L.p.", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 5, e.MarginBounds.Top + 315 + i * 50);
 
-            e.Graphics.DrawRectangle(pen, e.MarginBounds.Left + 50, e.MarginBounds.Top + 300 + i * 50, 150, 50);
-            e.Graphics.DrawString("Numer serwisanta", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 55, e.MarginBounds.Top + 315 + i * 50);
+                e.Graphics.DrawRectangle(pen, e.MarginBounds.Left + 50, e.MarginBounds.Top + 300 + i * 50, 150, 50);
+                e.Graphics.DrawString("Numer serwisanta", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 55, e.MarginBounds.Top + 315 + i * 50);
 
-            e.Graphics.DrawRectangle(pen, e.MarginBounds.Left + 200, e.MarginBounds.Top + 300 + i * 50, 250, 50);
-            e.Graphics.DrawString("Imię i nazwisko serwisanta", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 205, e.MarginBounds.Top + 315 + i * 50);
+                e.Graphics.DrawRectangle(pen, e.MarginBounds.Left + 200, e.MarginBounds.Top + 300 + i * 50, 250, 50);
+                e.Graphics.DrawString("Imię i nazwisko serwisanta", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 205, e.MarginBounds.Top + 315 + i * 50);
 
-            e.Graphics.DrawRectangle(pen, e.MarginBounds.Left + 450, e.MarginBounds.Top + 300 + i * 50, e.MarginBounds.Width - 450, 50);
-            // This header is split over two lines at +305 and +325 so that both fit inside the
-            // 50-unit row. The other headers use a single line at +315.
-            e.Graphics.DrawString("Typ / model", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 455, e.MarginBounds.Top + 305 + i * 50);
-            e.Graphics.DrawString("kasy fiskalnej", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 455, e.MarginBounds.Top + 325 + i * 50);
+                e.Graphics.DrawRectangle(pen, e.MarginBounds.Left + 450, e.MarginBounds.Top + 300 + i * 50, e.MarginBounds.Width - 450, 50);
+                // This header is split over two lines at +305 and +325 so that both fit inside the
+                // 50-unit row. The other headers use a single line at +315.
+                e.Graphics.DrawString("Typ / model", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 455, e.MarginBounds.Top + 305 + i * 50);
+                e.Graphics.DrawString("kasy fiskalnej", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 455, e.MarginBounds.Top + 325 + i * 50);
+            }
 
-            // i moves past the technician header slot, and c restarts the numbering at 1.
-            // Technicians are numbered separately from manufacturers while still sharing one
-            // vertical position counter.
+            // i moves past the technician header slot, and c goes on from the technicians of the
+            // earlier pages. Technicians are numbered separately from manufacturers while still
+            // sharing one vertical position counter.
             i++;
-            int c = 1;
+            int c = _Serwisantow + 1;
 
-            // Everything is drawn on a single page and HasMorePages is never set. Each row adds 50
-            // units, so a long combined list keeps growing toward the footer, which is anchored to
-            // MarginBounds.Height - 100.
+            // Each row adds 50 units; a row that would reach the footer, which is anchored to
+            // MarginBounds.Height - 100, goes on the next page.
             foreach (DataGridViewRow row in dataGridViewSerwisanci.Rows)
             {
+                if (e.HasMorePages || row.Index < _Serwisantow)
+                    continue;
+                if (i > wierszy)
+                {
+                    e.HasMorePages = true;
+                    break;
+                }
                 e.Graphics.DrawRectangle(Pens.Black, e.MarginBounds.Left, e.MarginBounds.Top + 300 + i * 50, 50, 50);
                 e.Graphics.DrawString(c.ToString(), new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 5, e.MarginBounds.Top + 315 + i * 50);
 
@@ -222,9 +248,13 @@ namespace Bingo_New.Raporty
                 e.Graphics.DrawRectangle(pen, e.MarginBounds.Left + 450, e.MarginBounds.Top + 300 + i * 50, e.MarginBounds.Width - 450, 50);
                 i++;
                 c++;
+                _Serwisantow++;
             }
+            // The last page done, the next print starts from the first rows again.
+            if (!e.HasMorePages)
+                _Producentow = _Serwisantow = 0;
             // The signature and footer lines are positioned from the bottom margin, not from the
-            // end of the tables. A long table will therefore overlap them.
+            // end of the tables.
             e.Graphics.DrawString("..........................", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + 30, e.MarginBounds.Top + e.MarginBounds.Height - 100);
             e.Graphics.DrawString("...................................", new Font(Font.FontFamily, 12), Brushes.Black, e.MarginBounds.Left + e.MarginBounds.Width - 115, e.MarginBounds.Top + e.MarginBounds.Height - 100);
 
