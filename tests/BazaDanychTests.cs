@@ -10,7 +10,7 @@ using Xunit;
 namespace Bingo_New.Tests
 {
     /// <summary>
-    /// The data-access calls that no screen reaches (job 13), called directly on the test
+    /// The data-access calls that no screen reaches, called directly on the test
     /// database. The older calls use the shared connection, so each test opens it first.
     /// </summary>
     public class BazaDanychTests : IDisposable

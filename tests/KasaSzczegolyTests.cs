@@ -18,7 +18,7 @@ using Xunit;
 namespace Bingo_New.Tests
 {
     /// <summary>
-    /// Register details (jobs 3 and 5), register types (job 8) and the rules they rest on.
+    /// Register details, Dodaj kilka przeglądów, register types and the rules they rest on.
     /// </summary>
     public class KasaSzczegolyTests : IDisposable
     {

@@ -16,9 +16,8 @@ using Xunit;
 namespace Bingo_New.Tests
 {
     /// <summary>
-    /// The list of registers (KasyForm): jobs 2 (list, filters, Lp, red rows, pick mode), 4
-    /// (Dezaktywuj, Likwiduj), 6 (Drukuj) and 7 (grid layouts), then the filter rules and the
-    /// layout store. The worker is NrPrac 1 of tests/App.config.
+    /// The list of registers (KasyForm): list, filters, Lp, red rows, pick mode, Dezaktywuj,
+    /// Likwiduj, Drukuj and grid layouts, then the filter rules and the layout store. The worker is NrPrac 1 of tests/App.config.
     /// </summary>
     public class KasyFormTests
     {

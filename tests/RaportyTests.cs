@@ -20,7 +20,7 @@ using Xunit;
 namespace Bingo_New.Tests
 {
     /// <summary>
-    /// Jobs 9-12: the technical inspection report, the service notice, the register notices and the
+    /// The technical inspection report, the service notice, the register notices and the
     /// US inspection report, each opened from the main window's Raporty menu.
     /// </summary>
     public class RaportyTests : IDisposable
