@@ -82,7 +82,7 @@ namespace Bingo_New.Tests
                 Assert.Equal(1, Liczba("SELECT COUNT(*) FROM sl_kasy_historia"));
 
                 var grid = Okna.Kontrolka<DataGridView>(kasyForm, "customDataGridViewKasy");
-                Okna.Kliknij(kasyForm, "button1"); // Odśwież
+                Okna.Kliknij(kasyForm, "buttonOdswiez"); // Odśwież
                 await Okna.Czekaj(() => grid.Rows.Count == 1);
                 grid.Rows[0].Selected = true;
                 Okna.ZDialogiem<KasaSzczegolyForm>(() => Okna.Kliknij(kasyForm, "buttonEdytuj"), f =>
@@ -130,7 +130,7 @@ namespace Bingo_New.Tests
             {
                 KasyForm kasyForm = OtworzKasy();
                 var grid = Okna.Kontrolka<DataGridView>(kasyForm, "customDataGridViewKasy");
-                Okna.Kliknij(kasyForm, "button1"); // Odśwież
+                Okna.Kliknij(kasyForm, "buttonOdswiez"); // Odśwież
                 await Okna.Czekaj(() => grid.Rows.Count == 3);
                 grid.SelectAll();
                 Okna.ZDialogiem<PrzegladSzczegolyForm>(() => Okna.Kliknij(kasyForm, "buttonDodajKilkaPrzegladow"), p =>

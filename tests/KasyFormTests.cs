@@ -75,7 +75,7 @@ namespace Bingo_New.Tests
 
         static async Task Odswiez(KasyForm kasyForm, int wierszy)
         {
-            Okna.Kliknij(kasyForm, "button1"); // Odśwież
+            Okna.Kliknij(kasyForm, "buttonOdswiez"); // Odśwież
             await Okna.Czekaj(() => Grid(kasyForm).Rows.Count == wierszy);
         }
 
@@ -341,7 +341,7 @@ namespace Bingo_New.Tests
                     ("textBoxFiltrFabryczny", "f-", "A,B,D"),
                     ("textBoxNazwaKasy", "a", "A"),             // K3 has no type
                     ("textBoxFiltrProducent", "E", "A,B,D"),    // nor a producer
-                    ("textBox1", "spoż", "B"),                  // branża
+                    ("textBoxFiltrBranza", "spoż", "B"),                  // branża
                 };
                 foreach (var (pole, tekst, wynik) in filtry)
                 {

@@ -185,7 +185,7 @@ namespace Bingo_New.Tests
                 Assert.Equal(3, Convert.ToInt32(Baza.Wartosc("SELECT ID_SKARBOWKA FROM kontrahenci_skarbowka WHERE ID_KONTRAHENTA = 1")));
 
                 // One window per office: Radom (customer 1), Kraków (register 5) and none (customer 2).
-                Okna.Kliknij(raport, "button1");
+                Okna.Kliknij(raport, "buttonDrukuj");
                 var okna = Application.OpenForms.OfType<FormWydruki>().ToDictionary(o => o.Text);
                 Assert.Equal(new[] { "", UsKrakow, UsRadom }, okna.Keys.Select(t => t.Replace("US raport przeglądów dla: ", "")).OrderBy(t => t));
                 Assert.Equal(3, Zrodlo(okna["US raport przeglądów dla: " + UsRadom], "NRUNIK").Rows.Count);

@@ -26,7 +26,7 @@ namespace Bingo_New.Tests
                 main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Kasy").PerformClick();
                 var kasyForm = Application.OpenForms.OfType<KasyForm>().Single();
                 var grid = Okna.Kontrolka<DataGridView>(kasyForm, "customDataGridViewKasy");
-                Okna.Kliknij(kasyForm, "button1"); // Odśwież
+                Okna.Kliknij(kasyForm, "buttonOdswiez"); // Odśwież
                 await Okna.Czekaj(() => grid.Rows.Count == 1);
 
                 var kasa = (KasaModel)grid.Rows[0].DataBoundItem;

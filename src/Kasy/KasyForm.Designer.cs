@@ -25,7 +25,7 @@ namespace Bingo_New.Kasy
             this.label10 = new System.Windows.Forms.Label();
             this.textBoxFiltrAdres = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonOdswiez = new System.Windows.Forms.Button();
             this.textBoxNazwaKasy = new System.Windows.Forms.TextBox();
             this.label8 = new System.Windows.Forms.Label();
             this.panel3 = new System.Windows.Forms.Panel();
@@ -71,7 +71,7 @@ namespace Bingo_New.Kasy
             this.buttonEdytuj = new System.Windows.Forms.Button();
             this.buttonDodaj = new System.Windows.Forms.Button();
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBoxFiltrBranza = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
             this.comboBoxFiltrTypOnline = new System.Windows.Forms.ComboBox();
             this.Lp = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -123,7 +123,7 @@ namespace Bingo_New.Kasy
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer1.Panel1.Controls.Add(this.comboBoxFiltrTypOnline);
-            this.splitContainer1.Panel1.Controls.Add(this.textBox1);
+            this.splitContainer1.Panel1.Controls.Add(this.textBoxFiltrBranza);
             this.splitContainer1.Panel1.Controls.Add(this.label11);
             this.splitContainer1.Panel1.Controls.Add(this.comboBoxFiltrDataPrzegladow);
             this.splitContainer1.Panel1.Controls.Add(this.checkBoxWykazPrzegladow);
@@ -132,7 +132,7 @@ namespace Bingo_New.Kasy
             this.splitContainer1.Panel1.Controls.Add(this.label10);
             this.splitContainer1.Panel1.Controls.Add(this.textBoxFiltrAdres);
             this.splitContainer1.Panel1.Controls.Add(this.label9);
-            this.splitContainer1.Panel1.Controls.Add(this.button1);
+            this.splitContainer1.Panel1.Controls.Add(this.buttonOdswiez);
             this.splitContainer1.Panel1.Controls.Add(this.textBoxNazwaKasy);
             this.splitContainer1.Panel1.Controls.Add(this.label8);
             this.splitContainer1.Panel1.Controls.Add(this.panel3);
@@ -225,15 +225,15 @@ namespace Bingo_New.Kasy
             this.label9.TabIndex = 32;
             this.label9.Text = "Adres kth:";
             // 
-            // button1
+            // buttonOdswiez
             // 
-            this.button1.Location = new System.Drawing.Point(825, 45);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 31;
-            this.button1.Text = "Odśwież";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.buttonOdswiez_Click);
+            this.buttonOdswiez.Location = new System.Drawing.Point(825, 45);
+            this.buttonOdswiez.Name = "buttonOdswiez";
+            this.buttonOdswiez.Size = new System.Drawing.Size(75, 23);
+            this.buttonOdswiez.TabIndex = 31;
+            this.buttonOdswiez.Text = "Odśwież";
+            this.buttonOdswiez.UseVisualStyleBackColor = true;
+            this.buttonOdswiez.Click += new System.EventHandler(this.buttonOdswiez_Click);
             // 
             // textBoxNazwaKasy
             // 
@@ -744,12 +744,12 @@ namespace Bingo_New.Kasy
             this.printDocument1.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.printDocument1_BeginPrint);
             this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
             // 
-            // textBox1
+            // textBoxFiltrBranza
             // 
-            this.textBox1.Location = new System.Drawing.Point(210, 82);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(100, 20);
-            this.textBox1.TabIndex = 40;
+            this.textBoxFiltrBranza.Location = new System.Drawing.Point(210, 82);
+            this.textBoxFiltrBranza.Name = "textBoxFiltrBranza";
+            this.textBoxFiltrBranza.Size = new System.Drawing.Size(100, 20);
+            this.textBoxFiltrBranza.TabIndex = 40;
             // 
             // label11
             // 
@@ -1035,7 +1035,7 @@ namespace Bingo_New.Kasy
         private System.Windows.Forms.Button buttonDrukuj;
         private System.Windows.Forms.Button buttonDodajKilkaPrzegladow;
         private System.Drawing.Printing.PrintDocument printDocument1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonOdswiez;
         private System.Windows.Forms.TextBox textBoxFiltrProducent;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.TextBox textBoxFiltrAdres;
@@ -1044,7 +1044,7 @@ namespace Bingo_New.Kasy
         private System.Windows.Forms.CheckBox checkBoxWykazPrzegladow;
         private System.Windows.Forms.ComboBox comboBoxFiltrDataPrzegladow;
         private System.Windows.Forms.ComboBox comboBoxFiltrTypOnline;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox textBoxFiltrBranza;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.DataGridViewTextBoxColumn Lp;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnNrFabryczny;

@@ -429,7 +429,7 @@ namespace Bingo_New.Kasy
                         // The expression reduces to column width × printable width ÷ total visible
                         // width. For example, a 100 px column in a 1000 px grid on a 700 px page
                         // prints 70 px wide, so the visible columns always fill the page width.
-                        iTmpWidth = (int)(Math.Floor((double)((double)GridCol.Width / (double)iTotalWidth * (double)iTotalWidth * ((double)e.MarginBounds.Width / (double)iTotalWidth))));
+                        iTmpWidth = (int)Math.Floor((double)GridCol.Width / iTotalWidth * iTotalWidth * ((double)e.MarginBounds.Width / iTotalWidth));
 
                         // This is overwritten for every visible column, so the header height ends
                         // up as the last visible column's text height plus 11. The header cell's
@@ -484,8 +484,8 @@ namespace Bingo_New.Kasy
                                       (e.MarginBounds.Width -
                                       e.Graphics.MeasureString(strDate, new Font(customDataGridViewKasy.Font, FontStyle.Bold),
                                       e.MarginBounds.Width).Width), e.MarginBounds.Top -
-                                      e.Graphics.MeasureString("Wykaz przeglądów", new Font(new Font(customDataGridViewKasy.Font,
-                                      FontStyle.Bold), FontStyle.Bold), e.MarginBounds.Width).Height - 13);
+                                      e.Graphics.MeasureString("Wykaz przeglądów", new Font(customDataGridViewKasy.Font,
+                                      FontStyle.Bold), e.MarginBounds.Width).Height - 13);
 
 
                             //Draw Columns                 
@@ -533,8 +533,8 @@ namespace Bingo_New.Kasy
                                 using var font = new Font(Cel.InheritedStyle.Font.FontFamily, 6);
                                 using var pedzel = new SolidBrush(Cel.InheritedStyle.ForeColor);
                                 e.Graphics.DrawString(value, font, pedzel,
-                                            new RectangleF((int)arrColumnLefts[iCount], (float)iTopMargin,
-                                            (int)arrColumnWidths[iCount], (float)iCellHeight), strFormat);
+                                            new RectangleF((int)arrColumnLefts[iCount], iTopMargin,
+                                            (int)arrColumnWidths[iCount], iCellHeight), strFormat);
                             }
                             //Drawing Cells Borders 
                             e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)arrColumnLefts[iCount], iTopMargin,
@@ -672,13 +672,12 @@ namespace Bingo_New.Kasy
                         break;
                 }
 
-                if (!string.IsNullOrEmpty(textBox1.Text))
+                if (!string.IsNullOrEmpty(textBoxFiltrBranza.Text))
                 {
                     dane = dane
-                        .Where(w => w.Branza.ToLower().Contains(textBox1.Text.ToLower()));
+                        .Where(w => w.Branza.ToLower().Contains(textBoxFiltrBranza.Text.ToLower()));
                 }
 
-                BindingSource binding = new BindingSource();
                 // A new list is bound each time, so sorting or selection from the previous result
                 // does not carry over.
                 customDataGridViewKasy.DataSource = new BindingList<KasaModel>(dane.ToList());

@@ -12,7 +12,7 @@ namespace Bingo_New.Raporty.RaportPrzegladowUS
         private DateTimePicker dateTimePickerDataOd;
         private DateTimePicker dateTimePickerDataDo;
         private Button buttonSzukaj;
-        private Button button1;
+        private Button buttonDrukuj;
         private DataGridViewTextBoxColumn ColumnNazwa;
         private DataGridViewTextBoxColumn ColumnNip;
         private DataGridViewTextBoxColumn ColumnNREWID;
@@ -127,7 +127,7 @@ namespace Bingo_New.Raporty.RaportPrzegladowUS
             this.ColumnUS = new DataGridViewTextBoxColumn();
             this.ColumnZmienUS = new DataGridViewButtonColumn();
             this.ColumnDopis1 = new DataGridViewTextBoxColumn();
-            this.button1 = new Button();
+            this.buttonDrukuj = new Button();
             this.labelLiczbaWierszy = new Label();
             ((System.ComponentModel.ISupportInitialize)(this.customDataGridView1)).BeginInit();
             this.SuspendLayout();
@@ -244,15 +244,15 @@ namespace Bingo_New.Raporty.RaportPrzegladowUS
             this.ColumnDopis1.Name = "ColumnDopis1";
             this.ColumnDopis1.ReadOnly = true;
             // 
-            // button1
+            // buttonDrukuj
             // 
-            this.button1.Location = new System.Drawing.Point(310, 12);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 4;
-            this.button1.Text = "Drukuj";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.buttonDrukuj_Click);
+            this.buttonDrukuj.Location = new System.Drawing.Point(310, 12);
+            this.buttonDrukuj.Name = "buttonDrukuj";
+            this.buttonDrukuj.Size = new System.Drawing.Size(75, 23);
+            this.buttonDrukuj.TabIndex = 4;
+            this.buttonDrukuj.Text = "Drukuj";
+            this.buttonDrukuj.UseVisualStyleBackColor = true;
+            this.buttonDrukuj.Click += new EventHandler(this.buttonDrukuj_Click);
             // 
             // labelLiczbaWierszy
             // 
@@ -269,7 +269,7 @@ namespace Bingo_New.Raporty.RaportPrzegladowUS
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(952, 438);
             this.Controls.Add(this.labelLiczbaWierszy);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.buttonDrukuj);
             this.Controls.Add(this.buttonSzukaj);
             this.Controls.Add(this.dateTimePickerDataDo);
             this.Controls.Add(this.dateTimePickerDataOd);
