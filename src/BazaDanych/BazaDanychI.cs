@@ -67,9 +67,9 @@ namespace Bingo_New.BazaDanych
 
         BindingList<AdresModel> AdresyGet(string nazwa, string miasto, string ulica, int? idKontrahenta, int? kodKontrahenta);
         /// <summary>
-        /// Overload that takes only a code, unlike the filtering overload above.
+        /// Overload that takes only the customer id, unlike the filtering overload above.
         /// </summary>
-        BindingList<AdresModel> AdresyGet(int kod);
+        BindingList<AdresModel> AdresyGet(int idKontrahenta);
         /// <summary>
         /// Fills the passed address and reports success with the returned flag.
         /// </summary>
@@ -288,8 +288,8 @@ namespace Bingo_New.BazaDanych
         /// <summary>
         /// Usuwa producenta
         /// </summary>
-        /// <param name="IdProducneta"></param>
-        bool Producent_Usun(int IdProducneta);
+        /// <param name="IdProducenta"></param>
+        bool Producent_Usun(int IdProducenta);
 
         // ==========================================
         //  Serwisanci

@@ -502,12 +502,10 @@ namespace Bingo_New.BazaDanych
                 "INSERT INTO sl_kasy_historia (ID_KASY, DATA, KASA_JSON) VALUES (?, NOW(), ?)";
 
             OdbcParameter idKasyParam = cmd.Parameters.Add("@ID_KASY", OdbcType.Int);
-            // The parameter is named KTO, but it carries the JSON and binds to the second ?
-            // (KASA_JSON).
-            OdbcParameter ktoParam = cmd.Parameters.Add("@KTO", OdbcType.NVarChar);
+            OdbcParameter jsonParam = cmd.Parameters.Add("@KASA_JSON", OdbcType.NVarChar);
 
             idKasyParam.Value = kasa.Id;
-            ktoParam.Value = JsonConvert.SerializeObject(kasa);
+            jsonParam.Value = JsonConvert.SerializeObject(kasa);
             cmd.ExecuteNonQuery();
         }
 
@@ -1055,9 +1053,7 @@ LEFT JOIN sl_adresy a ON k.ID_ADRES = a.ID
 WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AND k.FISKALIZACJA = 1";
                     cmd.Parameters.AddWithValue("@dataOd", dataOd);
                     cmd.Parameters.AddWithValue("@dataDo", dataDo);
-                    // Despite its name, this parameter carries the manufacturer id. It binds to
-                    // the third ?.
-                    cmd.Parameters.Add("@ID_KASY", OdbcType.Int).Value = idProducenta;
+                    cmd.Parameters.Add("@ID_PRODUCENTA", OdbcType.Int).Value = idProducenta;
 
                     using (OdbcDataReader r = cmd.ExecuteReader())
                         while (r.Read())
@@ -1264,8 +1260,8 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                             "INSERT INTO SL_KASY (ID_KASY, ID_KONTRAHENTA, ID_TYP_KASY, NAZWA_KASY, ADRES_INSTALACJI, NRFABR, NRUNIK, NUMER_EWIDENCYJNY, DATA_FISKALIZACJI, DATA_ODCZYTU, AKTYWNA, FISKALIZACJA, ODCZYT, LIKWIDACJA, OKRES_PRZEGLADOW, GPS_SZEROKOSC, GPS_DLUGOSC, KOMENTARZ, OKRAG, PLANOWANA_DATA_PRZEGLADU, PLANOWANA_DATA_MODYFIKOWAL, PLANOWANA_DATA_POWOD, ID_ADRES) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
                     else cmd.CommandText = "UPDATE SL_KASY SET ID_KASY = ?, ID_KONTRAHENTA = ?, ID_TYP_KASY = ?, NAZWA_KASY = ?, ADRES_INSTALACJI = ?, NRFABR = ?, NRUNIK = ?, NUMER_EWIDENCYJNY = ?, DATA_FISKALIZACJI = ?, DATA_ODCZYTU = ?, AKTYWNA = ?, FISKALIZACJA = ?, ODCZYT = ?, LIKWIDACJA = ?, OKRES_PRZEGLADOW = ?, GPS_SZEROKOSC = ?, GPS_DLUGOSC = ?, KOMENTARZ = ?, OKRAG = ?, PLANOWANA_DATA_PRZEGLADU = ?, PLANOWANA_DATA_MODYFIKOWAL = ?, PLANOWANA_DATA_POWOD = ?, ID_ADRES = ? WHERE ID = ?";
 
-                    // The order follows the column list. The final @ID_KASY parameter carries
-                    // kasa.ID for the UPDATE's WHERE clause; the 23-column INSERT runs without it.
+                    // The order follows the column list. The final @ID parameter carries kasa.ID
+                    // for the UPDATE's WHERE clause; the 23-column INSERT runs without it.
                     cmd.Parameters.Add("@ID_KASY", OdbcType.Int).Value = kasa.ID_KASY;
                     cmd.Parameters.Add("@ID_KONTRAHENTA", OdbcType.Int).Value = kasa.ID_KONTRAHENTA;
                     cmd.Parameters.Add("@ID_TYP_KASY", OdbcType.Int).Value = kasa.ID_TYP_KASY;
@@ -1289,7 +1285,7 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
                     cmd.Parameters.Add("@PLANOWANA_DATA_MODYFIKOWAL", OdbcType.NVarChar).Value = kasa.PlanowanyPrzeglad.PLANOWANA_DATA_MODYFIKOWAL;
                     cmd.Parameters.Add("@PLANOWANA_DATA_POWOD", OdbcType.NVarChar).Value = kasa.PlanowanyPrzeglad.PLANOWANA_DATA_POWOD;
                     cmd.Parameters.Add("@ID_ADRES", OdbcType.Int).Value = kasa.ID_ADRES;
-                    cmd.Parameters.Add("@ID_KASY", OdbcType.Int).Value = kasa.ID;
+                    cmd.Parameters.Add("@ID", OdbcType.Int).Value = kasa.ID;
 
                     Wykonaj(cmd, c => c.ExecuteNonQuery());
 
@@ -2108,13 +2104,13 @@ WHERE DATA_FISKALIZACJI >= ? AND DATA_FISKALIZACJI <= ? AND ID_PRODUCENTA = ? AN
             }
         }
 
-        public bool Producent_Usun(int IdProducneta)
+        public bool Producent_Usun(int IdProducenta)
         {
             try
             {
                 OdbcCommand cmd = _Connection.CreateCommand();
                 cmd.CommandText = "DELETE FROM SL_PRODUCENTOW_KAS WHERE ID = ?";
-                cmd.Parameters.Add("@ID", OdbcType.Int).Value = IdProducneta;
+                cmd.Parameters.Add("@ID", OdbcType.Int).Value = IdProducenta;
                 cmd.ExecuteNonQuery();
                 return true;
             }
@@ -2600,9 +2596,8 @@ WHERE a.NAZWA LIKE CONCAT('%', ?, '%') AND a.MIEJSCOWOSC LIKE CONCAT('%', ?, '%'
             {
                 // The parameters follow the UPDATE's 16 placeholders. The EXISTS query and the
                 // INSERT use only a leading subset of them, the first 3 and the first 13, and
-                // Wykonaj binds only those. The
-                // repeated @nrprac1 name is added a second time, so setting it by name below would
-                // only reach the first one. Both are set to nrprac here and never change.
+                // Wykonaj binds only those. Both worker numbers are set to nrprac here and never
+                // change.
                 cmd.Parameters.AddWithValue("@ggrid1", gridName);
                 cmd.Parameters.AddWithValue("@gfield1", "");
                 cmd.Parameters.Add("@nrprac1", OdbcType.Int).Value = nrprac;
@@ -2620,7 +2615,7 @@ WHERE a.NAZWA LIKE CONCAT('%', ?, '%') AND a.MIEJSCOWOSC LIKE CONCAT('%', ?, '%'
                 cmd.Parameters.AddWithValue("@gformat", "");
                 cmd.Parameters.AddWithValue("@ggrid2", gridName);
                 cmd.Parameters.AddWithValue("@gfield2", "");
-                cmd.Parameters.Add("@nrprac1", OdbcType.Int).Value = nrprac;
+                cmd.Parameters.Add("@nrprac2", OdbcType.Int).Value = nrprac;
 
                 foreach (var item in columns)
                 {
@@ -2696,10 +2691,10 @@ WHERE a.NAZWA LIKE CONCAT('%', ?, '%') AND a.MIEJSCOWOSC LIKE CONCAT('%', ?, '%'
                             Width = (int)r["gwidth"],
                             ForeColor = (int)r["gfkolor"],
                             BackColor = (int)r["gbkolor"],
-                            Visible = ((string)r["gaktywny"]) == "T" ? true : false,
+                            Visible = (string)r["gaktywny"] == "T",
                             Type = (string)r["gtyp"],
                             ComboData = ((string)r["gform"]).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries),
-                            ReadOnly = ((string)r["greadonly"]) == "T" ? true : false,
+                            ReadOnly = (string)r["greadonly"] == "T",
                             Format = (string)r["gformat"]
                         });
                     }
