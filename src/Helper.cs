@@ -46,7 +46,7 @@ namespace Bingo_New
         {
             // No start step is needed here, and failures are shown in a dialog with the message
             // and stack trace.
-            RunWork(control, new Action(LOBegining), work, finish, new Action<Exception>(LOError));
+            RunWork(control, LOBegining, work, finish, LOError);
         }
         static void LOBegining()
         {

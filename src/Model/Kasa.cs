@@ -109,7 +109,7 @@ namespace Bingo_New.Model
                 // The last recorded inspection takes precedence; the fiscalization date is used
                 // only when there is none and Fiskalizacja is true. With neither, the result stays
                 // null.
-                DateTime? fiskDataPrzegladu = przeglady ?? (Fiskalizacja ? (DateTime?)DataFiskalizacji : null);
+                DateTime? fiskDataPrzegladu = przeglady ?? (Fiskalizacja ? DataFiskalizacji : null);
                 if (fiskDataPrzegladu != null)
                 {
                     // Example: last inspection 2021-03-10 gives 2023-03-10 with the two-year
@@ -238,9 +238,9 @@ namespace Bingo_New.Model
             {
                 // Yields the first letter of the enum member name, or of the number when the value
                 // has no named member.
-                String komentarz = this.Typ.ToString();
-                if(komentarz.Length > 0)
-                    return komentarz.Substring(0, 1);
+                String nazwa = this.Typ.ToString();
+                if(nazwa.Length > 0)
+                    return nazwa.Substring(0, 1);
                 return "";
             }
         }
