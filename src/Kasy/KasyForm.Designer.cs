@@ -633,8 +633,8 @@ namespace Bingo_New.Kasy
             this.customDataGridViewKasy.TabIndex = 0;
             this.customDataGridViewKasy.WydrukNumeracja = true;
             this.customDataGridViewKasy.WydrukPodsuma = false;
-            this.customDataGridViewKasy.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.dataGridView1_RowPrePaint);
-            this.customDataGridViewKasy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
+            this.customDataGridViewKasy.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.customDataGridViewKasy_RowPrePaint);
+            this.customDataGridViewKasy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.customDataGridViewKasy_KeyDown);
             // 
             // buttonDodajKilkaPrzegladow
             // 

@@ -208,7 +208,7 @@ namespace Bingo_New.Kasy
             }
         }
 
-        private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
+        private void customDataGridViewKasy_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -341,7 +341,7 @@ namespace Bingo_New.Kasy
         }
         #endregion
 
-        private void dataGridView1_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        private void customDataGridViewKasy_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
             if (e.RowIndex >= 0)
             {
