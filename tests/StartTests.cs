@@ -3,7 +3,6 @@ using Bingo_New.Model;
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -54,7 +53,7 @@ namespace Bingo_New.Tests
                     Form blad = null;
                     await Okna.Czekaj(() => (blad = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Błąd aplikacji")) != null);
                     blad.Close();
-                    await Task.Delay(100); // the box's own message loop ends first
+                    await Okna.Pauza(100); // the box's own message loop ends first
 
                     Assert.True(main.Visible);
                 }, () => typeof(Main).Assembly.EntryPoint.Invoke(null, null));

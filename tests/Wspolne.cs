@@ -76,6 +76,10 @@ namespace Bingo_New.Tests
     /// </summary>
     public static class Okna
     {
+        // The window thread's context. Mono runs a continuation posted to it under the context of
+        // the thread that posted it (at times xunit's), so each pause sets it again.
+        static System.Threading.SynchronizationContext kontekst;
+
         /// <param name="petla">The message loop to run, by default an empty Application.Run().</param>
         public static void Uruchom(Func<Task> test, Action petla = null)
         {
@@ -87,7 +91,7 @@ namespace Bingo_New.Tests
                 start.Dispose();
                 // Mono's Application.Run leaves xunit's context current: the test's awaits must
                 // come back to this window thread.
-                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                System.Threading.SynchronizationContext.SetSynchronizationContext(kontekst = new WindowsFormsSynchronizationContext());
                 try { await test(); blad = null; }
                 catch (Exception ex) { blad = ex; }
                 foreach (Form okno in Application.OpenForms.Cast<Form>().ToList())
@@ -107,8 +111,15 @@ namespace Bingo_New.Tests
             while (!warunek())
             {
                 Assert.True(zegar.Elapsed < TimeSpan.FromSeconds(15), "Nie doczekano się stanu okna.");
-                await Task.Delay(20);
+                await Pauza(20);
             }
+        }
+
+        /// <summary>Lets the message loop run for a while; the test goes on on the window thread.</summary>
+        public static Task Pauza(int ms)
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(kontekst);
+            return Task.Delay(ms);
         }
 
         public static T Kontrolka<T>(Control okno, string nazwa) where T : Control
