@@ -17,7 +17,8 @@ namespace Bingo_New.Tests
 {
     /// <summary>
     /// The list of registers (KasyForm): list, filters, Lp, red rows, pick mode, Dezaktywuj,
-    /// Likwiduj, Drukuj and grid layouts, then the filter rules and the layout store. The worker is NrPrac 1 of tests/App.config.
+    /// Likwiduj, Drukuj and grid layouts, then the filter rules and the layout store. The worker
+    /// is NrPrac 1 of tests/App.config.
     /// </summary>
     public class KasyFormTests
     {
@@ -341,7 +342,7 @@ namespace Bingo_New.Tests
                     ("textBoxFiltrFabryczny", "f-", "A,B,D"),
                     ("textBoxNazwaKasy", "a", "A"),             // K3 has no type
                     ("textBoxFiltrProducent", "E", "A,B,D"),    // nor a producer
-                    ("textBoxFiltrBranza", "spoż", "B"),                  // branża
+                    ("textBoxFiltrBranza", "spoż", "B"),       // branża
                 };
                 foreach (var (pole, tekst, wynik) in filtry)
                 {
